@@ -1,0 +1,13 @@
+namespace SELDALIX.Core
+{
+    /// <summary>
+    /// Has no members. Settings are read and written through Configuration.
+    /// </summary>
+    public class AppSettings
+    {
+        public AppSettings()
+        {
+           
+        }
+    }
+}

@@ -1,6 +1,4 @@
-using HTTPClient;
 using SELDALIX.Core.Model;
-using Xamarin.Essentials;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

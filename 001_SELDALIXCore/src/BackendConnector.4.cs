@@ -1,22 +1,12 @@
-using SELDALIX.Core.Api.LocationManagement;
-using SELDALIX.Core.Constants;
-using SELDALIX.Core.Localization;
 using SELDALIX.Core.Persistence;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Threading.Tasks;
 using SELDALIX.Core.Model;
-using Util;
-using SELDALIX.Core.Dependencies.EnumResources;
-using Models.Api.LocationManagement;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using SELDALIX.Core.Entity;
-using Models.Api.ContextManagement;
 using Newtonsoft.Json.Serialization;
-using SELDALIX.Core.MobileCursor;
-using SELDALIX.Core.Dependencies.Native;
-using DateTimeExtensions;
+using static SELDALIX.Core.Dependencies.Native;
 using SELDALIX.Core.Util;
 
 
@@ -56,7 +46,7 @@ namespace SELDALIX.Core
                     // ParentId is used as the customer segment of the assignment route.
                     string requestUri = CustomerMgmtDataHost + "/customers/" + areaToSend.ParentId + "/areas/" + id + "/assignedtechnicians";
 
-                    HTTPResponse httpResponse = await ExecuteRequest(requestUri, "POST", userJson.ToString(Newtonsoft.Json.Formatting.None));
+                    HTTPResponse httpResponse = await ExecuteRequest(requestUri, userJson.ToString(Newtonsoft.Json.Formatting.None), "POST");
                     if (httpResponse != null && IsRespOK(httpResponse.StatusCode))
                     {
                         // The area is stored locally only once the technician assignment returns
@@ -103,7 +93,7 @@ namespace SELDALIX.Core
 
                 var requestUri = DashboardDataHost + "/devicemessages/SELDALIX/v2/" + monitoredLocationId + "/MarkAsFalsePositive";
 
-                HTTPResponse httpResponse = await ExecuteRequest(requestUri, "POST", json.ToString(Newtonsoft.Json.Formatting.None));
+                HTTPResponse httpResponse = await ExecuteRequest(requestUri, json.ToString(Newtonsoft.Json.Formatting.None), "POST");
 
                 if (httpResponse != null && IsRespOK(httpResponse.StatusCode))
                 {

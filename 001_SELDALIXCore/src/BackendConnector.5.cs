@@ -4,7 +4,6 @@ using System.Dynamic;
 using System.IO.Compression;
 using System.Net.Http;
 using System.Threading.Tasks;
-using SELDALIX.Core.Handler;
 using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Comm;
 using SELDALIX.Core.Model.Enums;

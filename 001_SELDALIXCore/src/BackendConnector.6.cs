@@ -1,20 +1,14 @@
 using System;
 using System.Net.Http;
 
-using Xamarin.Essentials;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using TimeZoneConverter;
-using Plugin.XSnack;
 using System.Security.Cryptography;
 using SELDALIX.Core.Model;
-using SELDALIX.Core.util;
-using static SELDALIX.Core.Constants.Constants;
 using SELDALIX.Core.ViewModel;
 using SELDALIX.Core.Util;
-using SELDALIX.Core.Interface;
-using SELDALIX.Core.Constants;
 using Xamarin.Forms;
 
 namespace SELDALIX.Core

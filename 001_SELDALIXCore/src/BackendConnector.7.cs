@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using SELDALIX.Core.Model;
-using SELDALIX.Core.SqliteDatabase;
 using SELDALIX.Core.Util;
 using SELDALIX.Core.ViewModel;
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Comm;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Util;
 
 namespace SELDALIX.Core
 {

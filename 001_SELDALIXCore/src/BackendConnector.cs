@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using static SELDALIX.Core.Model.Asset;
 
@@ -114,6 +113,7 @@ namespace SELDALIX.Core
             return error;
         }
 
+#if STALE_COPIES // older copies of MarkAsFalsePositive, RedeployFSN and RetrieveFSN; BackendConnector.4/.5/.6.cs hold the ones in use
         public async Task<String> MarkAsFalsePositive(string deviceId, string timeOfArrival, bool markAs, string monitoredLocationId)
         {
             string fspath = $"{CustomerMgmtDataHost}/customers/{Configuration.CustomerEmail}/areas/falsepositivedata/v2/users/{Configuration.LoginEmail}/devices/{deviceId}/tourdate/{timeOfArrival}/isFalsePositive/{markAs}?monitoredLocationId={monitoredLocationId}";
@@ -195,6 +195,7 @@ namespace SELDALIX.Core
             // either apart from a real FSN of 0.
             return FSN;
         }
+#endif
 
         /// <summary>
         /// This walks the area tree recursively. For every non-CUSTOMER area, it sets OwningAreaId
@@ -583,6 +584,7 @@ namespace SELDALIX.Core
             return jsonObject;
         }
 
+#if STALE_COPIES // older copies of CreateArea; BackendConnector.3.cs holds the one in use
         private async Task<string> CreateArea(AreaToSend areaToSend, string floorPlanFileName)
         {
             var jsonContent = "{\"Name\": \"" + areaToSend.Name + "\",\"Width\": \"" + areaToSend.Width +
@@ -624,6 +626,7 @@ namespace SELDALIX.Core
             // happened.
             return resp.Content;
         }
+#endif
 
         private async Task<bool> DownloadImages(SyncProgressEventData eventData)
         {

@@ -43,6 +43,8 @@ namespace SELDALIX.Core
         private static readonly string AUTH_METADATA = "";
         private static readonly string BARCODE_SCANNER = "BARCODE_SCANNER";
         private static readonly string PRIVACY_POLICY_DATA = "PRIVACY_POLICY_DATA";
+        private static readonly string CUSTOMERMGMT_VERSION = "CUSTOMERMGMT_VERSION";
+        private static readonly string CUSTOMER_EMAIL = "CUSTOMER_EMAIL";
 
         /// <summary>
         /// Stored encrypted. The getter first converts a store that predates encryption.
@@ -410,6 +412,14 @@ namespace SELDALIX.Core
             // is dropped.
             AuthenticationToken = null;
         }
+
+        /// <summary>
+        /// The customer-management API version and customer path segment of the monitored
+        /// location update by area and location id.
+        /// </summary>
+        public static string CustomerMgmtVersion => Repository.Instance.GetSetting(CUSTOMERMGMT_VERSION);
+
+        public static string CustomerEmail => Repository.Instance.GetSetting(CUSTOMER_EMAIL);
 
         /// <summary>
         /// Clears the token, permissions and sync state. The logged-in user, hosts, environment and

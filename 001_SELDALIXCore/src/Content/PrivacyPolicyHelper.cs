@@ -1,5 +1,4 @@
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.ServiceProxies;
 
 namespace SELDALIX.Core.Content
 {

@@ -6,7 +6,7 @@ using SELDALIX.Core.Dependencies;
 using SQLite;
 using SQLiteNetExtensions.Extensions;
 using SELDALIX.Core.Model;
-using static SELDALIX.Core.Util;
+using SELDALIX.Core.Util;
 using SELDALIX.Core.Model.Enums;
 using Monitor = SELDALIX.Core.Model.Monitor;
 

@@ -1,9 +1,7 @@
 using SELDALIX.Core.Common;
-using SELDALIX.Core.Extensions;
 using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.Resx;
 using FreshMvvm;
 using System;
 using System.Collections.ObjectModel;

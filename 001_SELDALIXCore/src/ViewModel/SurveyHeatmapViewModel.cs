@@ -6,11 +6,9 @@ using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Comm;
 using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.Service;
 using FreshMvvm;
 using Newtonsoft.Json.Linq;
 using SELDALIX.Core.Dependencies;
-using SELDALIX.Core.Utils;
 
 namespace SELDALIX.Core.ViewModel
 {

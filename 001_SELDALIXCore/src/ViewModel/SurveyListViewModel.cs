@@ -8,7 +8,6 @@ using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Comm;
 using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.Service;
 using FreshMvvm;
 using Newtonsoft.Json;
 

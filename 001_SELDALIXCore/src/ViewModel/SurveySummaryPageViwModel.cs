@@ -6,7 +6,6 @@ using SELDALIX.Core.Model.Comm;
 using SELDALIX.Core.Model.Enums;
 using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.Service;
 using Newtonsoft.Json;
 
 namespace SELDALIX.Core.ViewModel

@@ -1,0 +1,9 @@
+namespace SELDALIX.Core.Dependencies
+{
+    /// <summary>
+    /// The platform's HTTP client service; the app calls no member of it.
+    /// </summary>
+    public interface IHTTPClient
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Globalization;
+
+namespace SELDALIX.Core.Dependencies
+{
+    public interface ILocalize
+    {
+        CultureInfo GetCurrentCultureInfo();
+    }
+}

@@ -1,0 +1,14 @@
+namespace SELDALIX.Core.Dependencies
+{
+    public enum BackendEnvironment
+    {
+        PROD,
+        Development,
+        QA
+    }
+
+    public interface ISettings
+    {
+        BackendEnvironment GetBackendEnvironment();
+    }
+}

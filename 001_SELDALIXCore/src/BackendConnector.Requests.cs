@@ -137,7 +137,7 @@ namespace SELDALIX.Core
 
         public Task<HeatMapData> GetMonitoredLocationsHistoric(string areaId, DateTime? from, DateTime? to, string deviceVariant, string eventTypeValue, bool sinceLastServiceDate)
         {
-            return Get<HeatMapData>($"{DashboardDataHost}/areas/{areaId}/monitoredlocations/historic?from={from?.ToString("O")}&to={to?.ToString("O")}"
+            return Get<HeatMapData>($"{DashboardDataHost}/areas/{areaId}/monitoredlocations/historic?from={Uri.EscapeDataString(from?.ToString("O") ?? "")}&to={Uri.EscapeDataString(to?.ToString("O") ?? "")}"
                 + $"&deviceVariant={Uri.EscapeDataString(deviceVariant ?? "")}&eventType={Uri.EscapeDataString(eventTypeValue ?? "")}&sinceLastServiceDate={sinceLastServiceDate}");
         }
 

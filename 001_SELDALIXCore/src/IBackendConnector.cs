@@ -49,5 +49,7 @@ namespace SELDALIX.Core
         Task<string> UploadSiteSurvey(String areaId, dynamic request);
         Task<IEnumerable<SavedSurvey>> GetAreaSurveys(string areaId);
         Task<List<MessageSurvey>> GetSurveyDetails(Survey survey);
+        Task<List<Issue>> GetOpenIssues();
+        Task<bool> CreateServiceDeskTicket(string issueId);
     }
 }

@@ -9,6 +9,7 @@ using Evsanix.DataCapture.Core.UI.Unified;
 using Evsanix.DataCapture.Core.UI.Viewfinder.Unified;
 using Evsanix.DataCapture.Core.UI.Viewfinder.Unified.Shared;
 using Xamarin.Forms;
+using Brush = Evsanix.DataCapture.Core.UI.Style.Unified.Brush;
 
 namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
 {

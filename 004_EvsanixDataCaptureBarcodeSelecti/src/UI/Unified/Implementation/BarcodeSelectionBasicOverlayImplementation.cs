@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Evsanix.DataCapture.Barcode.Selection.Capture.Unified;
 using Evsanix.DataCapture.Barcode.Selection.UI.Overlay;
+using Evsanix.DataCapture.Barcode.Selection.UI.Unified.Shared;
 using Evsanix.DataCapture.Barcode.Unified.Implementation;
 using Evsanix.DataCapture.Core.Additions;
 using Evsanix.DataCapture.Core.UI.Overlay;

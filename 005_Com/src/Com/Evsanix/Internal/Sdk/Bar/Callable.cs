@@ -59,7 +59,7 @@ namespace Com.Evsanix.Internal.Sdk.Bar
         }
 
         [Register(".ctor", "()V", "")]
-        public Callable() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe Callable() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A subclass created from Java may already have a handle set. In that case no second
             // Java instance is made.

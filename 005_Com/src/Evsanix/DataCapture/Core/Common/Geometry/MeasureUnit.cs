@@ -111,7 +111,7 @@ namespace Evsanix.DataCapture.Core.Common.Geometry
         /// Returns an array containing the constants of this enum type, in the order they are declared.
         /// </summary>
         [Register("values", "()[Lcom/evsanix/datacapture/core/common/geometry/MeasureUnit;", "")]
-        internal static MeasureUnit[] Values ()
+        internal static unsafe MeasureUnit[] Values ()
         {
             // Copies the Java array into a managed array of wrappers and releases the array's
             // local reference; the order follows the Java enum's declaration.

@@ -1,11 +1,12 @@
 using System;
 
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Evsanix.Datacapture.Tools.Internal.Sdk {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.evsanix.datacapture.tools.internal.sdk']/interface[@name='ProxyCache']"
 	[Register ("com/evsanix/datacapture/tools/internal/sdk/ProxyCache", "", "Com.Evsanix.Datacapture.Tools.Internal.Sdk.IProxyCacheInvoker")]
-	internal partial interface IProxyCache {
+	internal partial interface IProxyCache : IJavaObject, IJavaPeerable {
 
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.tools.internal.sdk']/interface[@name='ProxyCache']/method[@name='getByValueOrPut' and count(parameter)=3 and parameter[1][@type='kotlin.reflect.KClass'] and parameter[2][@type='java.lang.Object'] and parameter[3][@type='kotlin.jvm.functions.Function0']]"

@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
+{
+    public enum BarcodeSelectionBasicOverlayStyle
+    {
+        Frame
+    }
+}

@@ -95,7 +95,7 @@ namespace SELDALIX.UI
                     Log.Debug(TAG, "btnFinishedwork.Clicked Pushing SyncPage");
                     // The sync page opens without a back button, so the user cannot return to the
                     // finished work from it.
-                    await Application.Current.MainPage.Navigation.PushModalAsync(new SyncPage(isBackButtonVisible: false));
+                    await Application.Current.MainPage.Navigation.PushModalAsync(new SyncPage(StartDownload: false));
 
                     Log.Debug(TAG, "btnFinishedwork.Clicked Done");
 

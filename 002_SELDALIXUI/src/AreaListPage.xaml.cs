@@ -54,6 +54,16 @@ namespace SELDALIX.UI
             };
 
             listView.ItemTapped += ListView_ItemTapped;
+
+            // Only a list of areas (not the customer list) takes a new child area.
+            btnAddNew.Clicked += async (sender, e) =>
+            {
+                if (this.AquireTapLock())
+                {
+                    await Navigation.PushAsync(new Pages.AddNewAreaPage(vm.IdParent, Repository.Instance.GetArea(vm.IdParent)?.Name));
+                    this.ReleaseTapLock();
+                }
+            };
         }
 
         TapLock ITapLock.TapLockVar { set; get; }

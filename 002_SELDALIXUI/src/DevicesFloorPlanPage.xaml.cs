@@ -10,14 +10,10 @@ using Xamarin.Forms.Xaml;
 using SELDALIX.UI.Renderer;
 using SELDALIX.Core.Util;
 using SELDALIX.UI.Pages;
-using SELDALIX.Core.Connector;
 using SELDALIX.Core;
 using SELDALIX.UI.Helpers;
-using SELDALIX.Core.Exceptions;
-using SELDALIX.UI.Model;
 using SELDALIX.UI.Resx;
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.Extensions;
 using System.Collections.Generic;
 using SELDALIX.UI.Core;
 

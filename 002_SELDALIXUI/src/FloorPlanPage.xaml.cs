@@ -100,7 +100,7 @@ namespace SELDALIX.UI
 			// again, so the same instance must stay in use for the remove to find it.
 			mouseTrap = new Image
 			{
-			    Source = ImageSource.FromResource("SELDALIX.UI.Images.mark.png", null)
+			    Source = ImageSource.FromResource("SELDALIX.UI.Images.mark.png")
 			};
 
 			// The tap lock keeps double taps from pushing two pages or opening two popups while an
@@ -289,7 +289,7 @@ namespace SELDALIX.UI
 
 			foreach (MessageSurvey ms in vm.Messages) {
                 mouseTrap = new Image() {
-                    Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png", null)
+                    Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png")
                 };
                 // The constraint lambdas read the mouseTrap field when layout runs, not the image
                 // captured here, so after the loop they use the last marker's size.
@@ -319,7 +319,7 @@ namespace SELDALIX.UI
 			if (vm.floorPlan != null && vm.FloorPlanPath != null) {
 				imgFloorPlan.Source = ImageSource.FromFile(Native.Instance.StoreData.GetImagePath(vm.FloorPlanPath));
 			} else {
-				imgFloorPlan.Source = ImageSource.FromResource(vm.FloorPlanPath, null);
+				imgFloorPlan.Source = ImageSource.FromResource(vm.FloorPlanPath);
 			}
 
 			//Add tapped event for the floorplanner
@@ -429,7 +429,7 @@ namespace SELDALIX.UI
                 {
                     Image existingTrap = new Image()
                     {
-                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png", null)
+                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png")
                     };
                     // Converts a normalised position into the zoomed view: fraction × image size ×
                     // scale + pan offset. For example, 0.5 × 400 × 2 + (−100) gives 300.
@@ -453,7 +453,7 @@ namespace SELDALIX.UI
                 {
                     Image existingTrap = new Image()
                     {
-                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOldGateway.png", null)
+                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOldGateway.png")
                     };
                     var newX = gateway.X * this.imgFloorPlan.Width * e.scale + e.moveX;
                     var newY = gateway.Y * this.imgFloorPlan.Height * e.scale + e.moveY;
@@ -573,7 +573,7 @@ namespace SELDALIX.UI
                 {
                     Image existingTrap = new Image()
                     {
-                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png", null)
+                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png")
                     };
                     this.floorPlan.Children.Add(
                         existingTrap,
@@ -591,7 +591,7 @@ namespace SELDALIX.UI
                 {
                     Image existingTrap = new Image()
                     {
-                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOldGateway.png", null)
+                        Source = ImageSource.FromResource("SELDALIX.UI.Images.markOldGateway.png")
                     };
                     this.floorPlan.Children.Add(
                         existingTrap,

@@ -73,9 +73,9 @@ namespace SELDALIX.UI
             {
                 if (this.AquireTapLock())  // *** Tap LOCK
                 {
-                    // areaPicked false starts the add flow at area selection. The survey button
-                    // uses the same flow with isSurvey set.
-                    await SkipPageHelper.AreaNavigateTo(Navigation, null, areaPicked: false);
+                    // isToMonitoredLocationsPage false starts the add flow at area selection. The
+                    // survey button uses the same flow with isOnSiteSurvey set.
+                    await SkipPageHelper.AreaNavigateTo(Navigation, null, isToMonitoredLocationsPage: false);
                     this.ReleaseTapLock();  // *** Tap UNLOCK
                 }
             };
@@ -84,7 +84,7 @@ namespace SELDALIX.UI
             {
                 if (this.AquireTapLock())  // *** Tap LOCK
                 {
-                    await SkipPageHelper.AreaNavigateTo(Navigation,null,areaPicked: true);
+                    await SkipPageHelper.AreaNavigateTo(Navigation,null,isToMonitoredLocationsPage: true);
                     this.ReleaseTapLock();  // *** Tap UNLOCK
                 }
             };
@@ -93,7 +93,7 @@ namespace SELDALIX.UI
             {
                 if (this.AquireTapLock())  // *** Tap LOCK
                 {
-                    await SkipPageHelper.AreaNavigateTo(Navigation, null, areaPicked: false, isSurvey: true);
+                    await SkipPageHelper.AreaNavigateTo(Navigation, null, isToMonitoredLocationsPage: false, isOnSiteSurvey: true);
                     this.ReleaseTapLock();  // *** Tap UNLOCK
                 }
             };
@@ -105,6 +105,35 @@ namespace SELDALIX.UI
                     await Navigation.PushAsync(new RemoveAssetPage());
 
                     this.ReleaseTapLock();  // *** Tap UNLOCK 
+                }
+            };
+
+            btnReplaceAssets.Clicked += async (sender, args) =>
+            {
+                if (this.AquireTapLock())  // *** Tap LOCK
+                {
+                    await Navigation.PushAsync(new ReplaceAssetPage());
+                    this.ReleaseTapLock();  // *** Tap UNLOCK
+                }
+            };
+
+            // Retrieving an FSN gateway is the remove page in its FSN mode.
+            btnRetrieveFSN.Clicked += async (sender, args) =>
+            {
+                if (this.AquireTapLock())  // *** Tap LOCK
+                {
+                    await Navigation.PushAsync(new RemoveAssetPage(isFSN: true));
+                    this.ReleaseTapLock();  // *** Tap UNLOCK
+                }
+            };
+
+            // Reusing an FSN gateway scans its id; the page reads no device details in this mode.
+            btnRedeployFSN.Clicked += async (sender, args) =>
+            {
+                if (this.AquireTapLock())  // *** Tap LOCK
+                {
+                    await Navigation.PushAsync(new GatewayScanSensorIdPage(null, isFSNRedeploy: true));
+                    this.ReleaseTapLock();  // *** Tap UNLOCK
                 }
             };
 
@@ -182,7 +211,7 @@ namespace SELDALIX.UI
                 {
                     Log.Debug(TAG, "btnLogOut Clicked");
 
-                    if (await Application.Current.MainPage.DisplayAlert("Confirm logout", "Are you sure you would like to log out? You will lose all unsynced data on device.", "Yes, log out", "Cancel"))
+                    if (await Xamarin.Forms.Application.Current.MainPage.DisplayAlert("Confirm logout", "Are you sure you would like to log out? You will lose all unsynced data on device.", "Yes, log out", "Cancel"))
                     {
                         Log.Debug(TAG, "btnLogOut User decided to logout");
                         // Settings are cleared before the login page is pushed, which drops the

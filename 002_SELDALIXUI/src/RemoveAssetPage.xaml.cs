@@ -30,7 +30,7 @@ namespace SELDALIX.UI
                 lbl_Scan.Text = AppResources.RETRIEVE_FSN_SCAN_GATEWAY_ID;
                 lbl_Header_Scan.Text = AppResources.RETRIEVE_FSN_SCAN_GATEWAY;
             }
-            this.btnScanRetrofitBarcode.SetLongButtonSize(Renderer.PageStyle.LargeImageButtonSize, Renderer.PageStyle.ImageButtonSize);
+            this.btnScanRetrofitBarcode.SetLongButtonSize(PageStyle.LargeImageButtonSize, PageStyle.ImageButtonSize);
             this.btnScanRetrofitBarcode.Clicked += BtnScanRetrofitBarcode_Clicked;
 
             this.assetBarcode.TextChanged += Barcode_TextChanged;

@@ -39,7 +39,7 @@ namespace SELDALIX.UI
             }
          
         }
-        public ScanMonitorIdPage(DeviceInstallationDetails deviceDetails, bool isFSN = false, bool showSkip = false, bool isOnSiteSurvey = false, bool isUpdatingIRT = false)
+        public ScanMonitorIdPage(DeviceInstallationDetails deviceDetails, bool isFSN = false, bool showSkip = false, bool isOnSiteSurvey = false, bool isUpdatingIRT = false, SELDALIX.Core.Model.Monitor.Survey survey = null)
             : base(deviceDetails)
         {
             Log.Debug(TAG, ".ctor");
@@ -71,7 +71,7 @@ namespace SELDALIX.UI
                 lblEnterBarcode.Text = "Scan " + deviceAssetType.BarcodeLabels[0];
             }
            
-            this.btnScanAssetBarcode.SetLongButtonSize(Renderer.PageStyle.LargeImageButtonSize, Renderer.PageStyle.ImageButtonSize);
+            this.btnScanAssetBarcode.SetLongButtonSize(PageStyle.LargeImageButtonSize, PageStyle.ImageButtonSize);
             this.btnScanAssetBarcode.Clicked += BtnScanAssetBarcode_Clicked;
 
             if (showSkip)
@@ -107,7 +107,7 @@ namespace SELDALIX.UI
                             // On a site survey the typed entry text, not the view model id, is
                             // stored as the sensor id before the floor plan opens.
                             deviceDetails.Asset.SensorId = enMonitorId.Text;
-                            await Navigation.PushAsync(new FloorPlanPage(deviceDetails, true));                            
+                            await Navigation.PushAsync(new FloorPlanPage(deviceDetails, true, survey));                            
                         }
                         else if(isUpdatingIRT)
                         {

@@ -22,7 +22,7 @@ namespace SELDALIX.UI
         {
             base.OnAppearing();
             await App.GetCurrentLocation();
-            if (App.location == null) {
+            if (SELDALIX.Core.App.location == null) {
               await DisplayAlert("GPS is disabled", "GPS is disabled.", "OK");
             }
         }

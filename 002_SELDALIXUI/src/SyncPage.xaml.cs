@@ -131,13 +131,13 @@ namespace SELDALIX.UI
                 vm.ErrorDetails = new ObservableCollection<SendAssetResult>();
             });
 
-            MessagingCenter.Subscribe<ErrorDetailFloorPlanPage>(this, StringKeys.MC_NO_ITEMS_ON_SYNC_DETAILS_LIST, (args) => {
+            MessagingCenter.Subscribe<SyncDetailsFloorPlanPage>(this, StringKeys.MC_NO_ITEMS_ON_SYNC_DETAILS_LIST, (args) => {
                 Log.Debug(TAG, ".MessagingCenter :: Receive -> " + StringKeys.MC_NO_ITEMS_ON_SYNC_DETAILS_LIST);
                 vm.List = new ObservableCollection<AssetToSend>();
             });
 
-            // The same update request arrives from two sender types, so each sender type needs its
-            // own subscription.
+            // The same update request arrives from three sender types, so each sender type needs
+            // its own subscription.
             MessagingCenter.Subscribe<SyncDetailsFloorPlanPage>(this, StringKeys.MC_UPDATE_ASSET_TO_SEND_LIST, (args) => {
                 Log.Debug(TAG, ".MessagingCenter :: Receive -> " + StringKeys.MC_UPDATE_ASSET_TO_SEND_LIST);
                 vm.UpdateAssetToSendList();
@@ -152,6 +152,17 @@ namespace SELDALIX.UI
                 Log.Debug(TAG, ".MessagingCenter :: Receive -> " + StringKeys.MC_UPDATE_ASSET_TO_SEND_LIST);
                 vm.UpdateAssetToSendList();
 
+            });
+
+            // The error list page sends the sync details keys: its list is the error list.
+            MessagingCenter.Subscribe<ErrorDetailsPage>(this, StringKeys.MC_NO_ITEMS_ON_SYNC_DETAILS_LIST, (args) => {
+                Log.Debug(TAG, ".MessagingCenter :: Receive -> " + StringKeys.MC_NO_ITEMS_ON_SYNC_DETAILS_LIST);
+                vm.ErrorDetails = new ObservableCollection<SendAssetResult>();
+            });
+
+            MessagingCenter.Subscribe<ErrorDetailsPage>(this, StringKeys.MC_UPDATE_ASSET_TO_SEND_LIST, (args) => {
+                Log.Debug(TAG, ".MessagingCenter :: Receive -> " + StringKeys.MC_UPDATE_ASSET_TO_SEND_LIST);
+                vm.UpdateAssetToSendList();
             });
             Log.Debug(TAG, ".ctor End");
         }

@@ -4,7 +4,6 @@ using SELDALIX.UI.Resx;
 using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Comm;
 using SELDALIX.Core.Persistence;
-using SELDALIX.UI.Interfaces;
 using FreshMvvm;
 using Xamarin.Forms;
 

@@ -41,7 +41,7 @@ namespace SELDALIX.UI.Extensions
         /// Uniqueness is checked within the given area only, so the same name may exist in another
         /// area.
         /// </summary>
-        internal static bool IsMonitoredLocationNameUnique(string monitoredLocationName, string AreaId)
+        internal static bool IsMonitoredLocationNameUnique(this string monitoredLocationName, string AreaId)
         {
             if (Repository.Instance.GetAssetByMonitoredLocationName(monitoredLocationName, AreaId) != null)
             {

@@ -86,7 +86,7 @@ namespace SELDALIX.UI.Helpers
                         var gateway = new Gateway() { OwningAreaId = currentArea.Id, DeviceVariant = gatewayDeviceProps.DeviceVariant.ToString(), X = 0, Y = 0 };
                         gatewayDeviceProps.Gateway = gateway;
 
-                        await navigation.PushAsync(new GatewayScanSensorIdPage(gatewayDeviceProps, isFSN: false));
+                        await navigation.PushAsync(new GatewayScanSensorIdPage(gatewayDeviceProps, isFSNRedeploy: false));
                     }
                     else
                     {
@@ -111,7 +111,7 @@ namespace SELDALIX.UI.Helpers
                 else
                 {
                     // navigate to panorama selectCell
-                    await navigation.PushAsync(new FloorPlanPage(new DeviceInstallationDetails(areaId, "RalsarexSensorMultiCatch", 1), isFSN: false));
+                    await navigation.PushAsync(new FloorPlanPage(new DeviceInstallationDetails(areaId, "RalsarexSensorMultiCatch", 1), isOnSiteSurvey: false));
                 }
 
             }

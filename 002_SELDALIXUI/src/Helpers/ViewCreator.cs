@@ -244,6 +244,19 @@ namespace SELDALIX.UI.Helpers
         {
             return DetailViewCreator(details, gateway.GatewayId, string.Empty, gateway.Comment, string.Empty, gateway.DeviceVariant, true, true);
         }
+
+        /// <summary>
+        /// The short view of the device a failed send was for (SensorId holds the gateway id for a
+        /// gateway), followed by the backend's error message.
+        /// </summary>
+        public static StackLayout ErrorViewCreator(string details, Model.Comm.SendAssetResult result)
+        {
+            var parentStack = result.IsGateway
+                ? DetailViewCreator(details, result.SensorId, string.Empty, null, string.Empty, result.DeviceVariant, false, true)
+                : DetailViewCreator(details, result.SensorId, result.MonitorId, null, string.Empty, result.DeviceVariant);
+            parentStack.Children.Add(new Label { Text = result.ErrorMessage });
+            return parentStack;
+        }
         #endregion
 
         #region Common methods

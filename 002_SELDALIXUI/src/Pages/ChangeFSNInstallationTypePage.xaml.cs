@@ -2,7 +2,6 @@ using SELDALIX.Core.ViewModel;
 using SELDALIX.UI.Core;
 using SELDALIX.UI.Helpers;
 using SELDALIX.UI.Renderer;
-using SELDALIX.UI.Renderer.CustomShapes;
 using SELDALIX.UI.Resx;
 using System;
 using System.Linq;
@@ -72,11 +71,11 @@ namespace SELDALIX.UI.Pages
 					// monitor scan.
 					if (countOfBcs == 2)
 					{
-						await Navigation.PushAsync(new ScanSensorIdPage(deviceDetails, fromFSNScanner: true));
+						await Navigation.PushAsync(new ScanSensorIdPage(deviceDetails, isFSN: true));
 					}
 					else
 					{
-						await Navigation.PushAsync(new ScanMonitorIdPage(deviceDetails, fromFSNScanner: true));
+						await Navigation.PushAsync(new ScanMonitorIdPage(deviceDetails, isFSN: true));
 					}
 					// This page is removed after the push so going back from the scanner skips it.
 					Methods.RemovePage(typeof(ChangeFSNInstallationTypePage), nav);

@@ -18,7 +18,7 @@ namespace SELDALIX.UI.Pages
     public partial class ChangeInstallationTypePage : ContentPage, ITapLock
     {
         ChangeInstallationTypeViewModel vm;
-        public ChangeInstallationTypePage(DeviceInstallationDetails deviceDetails, bool isOnSiteSurvey = false)
+        public ChangeInstallationTypePage(DeviceInstallationDetails deviceDetails, bool isOnSiteSurvey = false, SELDALIX.Core.Model.Monitor.Survey survey = null)
         {
             InitializeComponent();
             vm = new ChangeInstallationTypeViewModel(deviceDetails);
@@ -61,7 +61,7 @@ namespace SELDALIX.UI.Pages
                     Configuration.LastInstalledDeviceVariant = labelID;
 
                     DeviceAssetType assetType = Repository.Instance.GetDeviceAssetType(labelID);
-                    int? bCount = assetType.AmmountOfBarcodes;
+                    int bCount = assetType.AmmountOfBarcodes;
 
                     DeviceInstallationDetails deviceDetails = new DeviceInstallationDetails(vm.DeviceDetails.AreaId, labelID, bCount, vm.InstallationModes[vm.InstallationModeIndex]) { WasInstallationTypeSelectedByUser = true };
                     // Set on the shared details too, so OnDisappearing sees a real selection and
@@ -92,10 +92,10 @@ namespace SELDALIX.UI.Pages
                         // including null, goes to the monitor scan.
                         if (deviceDetails.BarcodesCount == 2)
                         {
-                            await navigation.PushAsync(new ScanSensorIdPage(deviceDetails, false, true));
+                            await navigation.PushAsync(new ScanSensorIdPage(deviceDetails, false, true, survey));
                         }
                         else {
-                            await navigation.PushAsync(new ScanMonitorIdPage(deviceDetails, false, false, true));
+                            await navigation.PushAsync(new ScanMonitorIdPage(deviceDetails, false, false, true, survey: survey));
                         }
                     }
                     else if (vm.InstallationModes[vm.InstallationModeIndex].Equals(InstallationMode.Existing))

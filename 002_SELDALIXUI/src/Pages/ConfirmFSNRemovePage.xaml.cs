@@ -14,14 +14,14 @@ namespace SELDALIX.UI.Pages
     public partial class ConfirmFSNRemovePage : ContentPage
     {
         private static readonly string TAG = "ConfirmFSNRemoveViewModel";
-        private Core.ViewModel.ConfirmFSNRemoveViewModel vm;
+        private SELDALIX.Core.ViewModel.ConfirmFSNRemoveViewModel vm;
         /// <summary>
         /// Builds the removal confirmation for one device; the view model is created before
         /// InitializeComponent so bindings such as BreadCrumb resolve against it on first load.
         /// </summary>
-        public ConfirmFSNRemovePage(Core.Model.Gateway gateway, Core.Model.DeviceInstallationDetails gatewayToRepalce)
+        public ConfirmFSNRemovePage(SELDALIX.Core.Model.Gateway gateway, SELDALIX.Core.Model.DeviceInstallationDetails gatewayToRepalce)
         {
-            vm = new Core.ViewModel.ConfirmFSNRemoveViewModel(gateway,gatewayToRepalce);
+            vm = new SELDALIX.Core.ViewModel.ConfirmFSNRemoveViewModel(gateway,gatewayToRepalce);
 
             var area = Repository.Instance.GetArea(gateway.OwningAreaId);
 

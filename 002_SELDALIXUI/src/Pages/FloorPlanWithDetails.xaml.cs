@@ -13,7 +13,6 @@ using SELDALIX.Core.Dependencies;
 using SELDALIX.Core.Model.Monitor;
 using SELDALIX.UI.Core;
 using SELDALIX.Core.Util;
-using SELDALIX.UI.Settings;
 using SELDALIX.Core.Model;
 
 namespace SELDALIX.UI.Pages

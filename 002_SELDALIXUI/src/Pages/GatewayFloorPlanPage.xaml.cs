@@ -1,4 +1,3 @@
-using SELDALIX.Core.Constants;
 using SELDALIX.Core.Dependencies;
 using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Monitor;
@@ -441,9 +440,9 @@ namespace SELDALIX.UI.Pages
         {
             await App.GetCurrentLocation();
 
-            if (App.location != null)
+            if (SELDALIX.Core.App.location != null)
             {
-                pos = new Position(App.location.Latitude, App.location.Longitude);
+                pos = new Position(SELDALIX.Core.App.location.Latitude, SELDALIX.Core.App.location.Longitude);
 
                 // A latitude or longitude of exactly zero is treated as no location fix. The user
                 // is sent to settings or permissions, and the page is closed.
@@ -548,7 +547,7 @@ namespace SELDALIX.UI.Pages
                         {
                             // Re-reads the latest App.location at tap time, so centring follows
                             // the user after the page was built.
-                            pos = new Position(App.location.Latitude, App.location.Longitude);
+                            pos = new Position(SELDALIX.Core.App.location.Latitude, SELDALIX.Core.App.location.Longitude);
                             // ToArray takes a copy so that pins can be removed from the collection
                             // while looping.
                             foreach(var currentPositionPin in mapMonitor.Pins.Where(x => ((CustomPin)x).CurrentPosition).ToArray())
@@ -605,7 +604,7 @@ namespace SELDALIX.UI.Pages
                         {
                             // On Android the renderer must be told to redraw the pins. center
                             // false keeps the camera where the user left it.
-                            this.mapMonitor.UpdatePins(center: false);
+                            this.mapMonitor.UpdatePins(movecamera: false);
                         }
 
                         vm.ButtonEnabled = true;
@@ -716,7 +715,7 @@ namespace SELDALIX.UI.Pages
             if(mapMonitor.Pins.Count > 0)
             {
                 mapMonitor.MoveCamera = true;
-                this.mapMonitor.UpdatePins(center: true);
+                this.mapMonitor.UpdatePins(movecamera: true);
             } 
             else if(area != null && area.address != null && area.address.location != null && area.address.location.lat != 0.0)
             {

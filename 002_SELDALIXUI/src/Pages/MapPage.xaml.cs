@@ -202,7 +202,7 @@ namespace SELDALIX.UI.Pages
         /// </summary>
         /// <param name="position">Position of the user</param>
         /// <returns></returns>
-        private async Task SetPosition(Position position)
+        private async Task SetPosition(Plugin.Geolocator.Abstractions.Position position)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace SELDALIX.UI.Pages
                     Latitude = address.Latitude, Longitude = address.Longitude, CountryName = address.CountryName,
                     Locality = address.Locality, State = address.SubLocality ?? string.Empty,
                     Street = address.Thoroughfare + " " + address.SubThoroughfare,
-                    PostalCode = address.PostalCode ?? string.Empty, Operation = Operation.UPDATE
+                    PostalCode = address.PostalCode ?? string.Empty, Operation = Operation.FIELD_SERVICE_REPLACE_GATEWAY
                 };
                 // X and Y are reset to 0 on the shared gateway before it is attached to the
                 // installation details.
@@ -293,7 +293,7 @@ namespace SELDALIX.UI.Pages
                 : string.Empty;
             _gatewayToReplace = new DeviceInstallationDetails(owningAreaId, _gateway.DeviceType, 1, InstallationMode.Standard)
             {
-                Latitude = _latitude, Longitude = _longitude, Operation = Operation.UPDATE
+                Latitude = _latitude, Longitude = _longitude, Operation = Operation.FIELD_SERVICE_REPLACE_GATEWAY
             };
             _gateway.X = 0;
             _gateway.Y = 0;

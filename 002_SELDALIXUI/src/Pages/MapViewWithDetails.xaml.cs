@@ -12,7 +12,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELDALIX.UI.Pages
 {
-    [XamlFilePath("Pages/MapViewWithDetails.xaml")]
     public partial class MapViewWithDetails : ContentView
     {
         /// <summary>

@@ -3,7 +3,6 @@ using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.ViewModel;
 using SELDALIX.UI.Renderer;
 using SELDALIX.UI.Resx;
-using SELDALIX.UI.Util;
 using Newtonsoft.Json;
 using System;
 using Xamarin.Forms;
@@ -11,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELDALIX.UI.Pages
 {
-    [XamlFilePath("Pages/MessageActionsPopup.xaml")]
     public partial class MessageActionsPopup : ContentView
     {
         /// <summary>

@@ -11,7 +11,6 @@ using SELDALIX.Core.Util;
 
 namespace SELDALIX.UI.Pages
 {
-    [XamlFilePath("Pages/MessageActionsView.xaml")]
     public partial class MessageActionsView : ContentView
     {
         Style style;

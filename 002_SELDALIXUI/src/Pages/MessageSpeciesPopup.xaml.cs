@@ -1,6 +1,5 @@
 using SELDALIX.Core;
 using SELDALIX.Core.Dependencies;
-using SELDALIX.Core.Localisation;
 using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.Persistence;
 using SELDALIX.Core.ViewModel;
@@ -29,7 +28,7 @@ namespace SELDALIX.UI.Pages
         Button btnSave;
         bool isSnapTrap = false;
 
-        public MessageSpeciesPopup(Monitor.action action, MonitoredLocationDetailsPageMessageItemViewModel item)
+        public MessageSpeciesPopup(action action, MonitoredLocationDetailsPageMessageItemViewModel item)
         {
             InitializeComponent();
             ldClient = Native.Instance.FeatureFlagsConnector.ldClient;
@@ -109,7 +108,7 @@ namespace SELDALIX.UI.Pages
                     {
                         var wait = new PleaseWaitPage();
                         await Navigation.PushModalAsync(wait);
-                        await bc.UpdateSpeciesQuantities(item, new System.Collections.Generic.List<Specie>(species));
+                        await bc.UpdateSpeciesQuantities(new System.Collections.Generic.List<Specie>(species), item);
                         // A total of zero means nothing was caught, so the message is also flagged
                         // as a false positive after the quantities are stored.
                         if (species.Sum(x => x.quantity) == 0)

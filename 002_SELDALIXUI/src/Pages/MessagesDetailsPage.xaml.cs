@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELDALIX.UI.Pages
 {
-    [XamlFilePath("Pages/MessagesDetailsPage.xaml")]
     public partial class MessagesDetailsPage : ContentView
     {
         public MessagesDetailsPage(MonitoredLocationMessage message)

@@ -1,6 +1,5 @@
 using SELDALIX.Core.ViewModel;
 using SELDALIX.UI.Resx;
-using SELDALIX.UI.Util;
 using Xamarin.Forms;
 using System.Linq;
 using SELDALIX.UI.Renderer;
@@ -19,7 +18,7 @@ namespace SELDALIX.UI.Pages
 
         public MessagesListPage(Asset asset)
         {
-            Core.Util.Log.Debug(TAG, ".ctor for sensorID = " + asset.SensorId);
+            SELDALIX.Core.Util.Log.Debug(TAG, ".ctor for sensorID = " + asset.SensorId);
             Title = AppResources.DEVICE_MESSAGES;
 
             InitializeComponent();

@@ -14,11 +14,9 @@ using SELDALIX.Core.Model;
 using SELDALIX.UI.Core;
 using SELDALIX.Core.ViewModel;
 using ZXing.Net.Mobile.Forms;
-using SELDALIX.UI.Popups;
 using SELDALIX.UI.Renderer;
 using SELDALIX.Core.Model.Monitor;
 using System.Linq;
-using SELDALIX.UI.FreshMvvmDemo.PageModels;
 using System.Diagnostics.Tracing;
 
 namespace SELDALIX.UI.Pages

@@ -4,7 +4,6 @@ using SELDALIX.Core.ViewModel;
 using Xamarin.Forms;
 using SELDALIX.Core.Util;
 using SELDALIX.Core.Model;
-using SELDALIX.UI.Popups;
 using SELDALIX.UI.Core;
 using SELDALIX.Core.Persistence;
 

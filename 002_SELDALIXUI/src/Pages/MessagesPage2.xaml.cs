@@ -3,7 +3,6 @@ using System;
 using SELDALIX.Core.ViewModel;
 using Xamarin.Forms;
 using SELDALIX.Core.Util;
-using SELDALIX.UI.Popups;
 using SELDALIX.UI.Core;
 using SELDALIX.Core.Persistence;
 

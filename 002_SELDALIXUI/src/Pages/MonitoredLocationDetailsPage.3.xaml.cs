@@ -14,8 +14,6 @@ namespace SELDALIX.UI.Pages
     {
      
 
-        private static readonly string TAG="MonitoredLocationDetailsPage";
-
         /// <summary>
         /// Handles one chosen action for a message: any action other than the quantity edit marks
         /// the message under a modal wait page, while the quantity edit opens the species popup
@@ -45,7 +43,7 @@ namespace SELDALIX.UI.Pages
                     });
                     // Species counts are recorded before the message is marked, so a false
                     // positive is never marked without its counts.
-                    await connector.UpdateSpeciesQuantities(item, listSpecies);
+                    await connector.UpdateSpeciesQuantities(listSpecies, item);
                 }
 
                 var result = await item.MarkAs(item.Device_ID, item.Time_Of_Arrival_Str, markAs, item.MonitoredLocationId);

@@ -3,23 +3,14 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using static SELDALIX.Core.Global.Constants;
 using static SELDALIX.UI.Core.Controls.TapGestureHandler;
 
-using SELDALIX.Core.Global;
-using SELDALIX.Core.Repository;
-using SELDALIX.Core.Utils;
 
 using SELDALIX.UI.Core;
 using SELDALIX.UI.Core.Controls;
-using SELDALIX.UI.Core.EventLogger;
-using SELDALIX.Core.Models;
-using SELDALIX.UI.Core.Extensions;
-using SELDALIX.UI.Core.Service;
 
 namespace SELDALIX.UI.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MonitoredLocationDetailsPage : ContentPage, ITapLock
     {
         /// <summary>
@@ -28,6 +19,7 @@ namespace SELDALIX.UI.Pages
         /// </summary>
         public bool TapLock { get; set; }
 
+#if STALE_COPIES // an older Tapped for another row model; the main part's Tapped is the one in use
         /// <summary>
         /// async void because it is hooked up as an event handler. Exceptions thrown after the
         /// first await are not returned to the caller.
@@ -47,6 +39,7 @@ namespace SELDALIX.UI.Pages
                 await TryUnlock(sender);
             }
         }
+#endif
 
         private DataTemplate CreateMonitoredLocationTemplate()
         {

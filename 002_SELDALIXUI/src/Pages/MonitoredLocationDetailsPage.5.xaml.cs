@@ -8,8 +8,15 @@ namespace SELDALIX.UI.Pages
 {
     public partial class MonitoredLocationDetailsPage : ContentPage, ITapLock
     {
+        private object LoadNormalTemplate() => CreateMonitoredLocationTemplate().CreateContent();
+
+        private object LoadActionsTemplate() => new hy { root = this }.LoadDataTemplate();
+
         private sealed partial class hy
         {
+            internal MonitoredLocationDetailsPage root;
+            private object[] parentValues;
+
             /// <summary>
             /// Builds one row for the list: a SideActionBarCell whose main content is the message
             /// row and whose side content is a MessageActionsView.

@@ -159,18 +159,9 @@ namespace SELDALIX.UI.Pages
             {
                 foreach (var item in vm.Messages)
                 {
-                    // The command parameter is read as a ShortMessage, not as the list item, so
-                    // the binding has to pass the message itself.
-                    item.ActionCommand = new Command((item) =>
-                    {
-
-                        var msgPop = new MessagesDetailsPage(item as ShortMessage);
-                        popMessage.ShowPopup(msgPop,
-                            Constraint.RelativeToParent(parent => parent.Width / 2 - (parent.Width - 20) / 2),
-                            Constraint.RelativeToParent(parent => parent.Height / 2 - (200 / 2)),
-                            Constraint.RelativeToParent(parent => parent.Width - 20),
-                            Constraint.RelativeToParent(parent => 200), false, false,true);
-                    });
+                    // MessageActionsView passes the pressed action as ActionsArgs, which
+                    // OnActionSelected handles.
+                    item.ActionCommand = new Command((args) => OnActionSelected((args as ActionsArgs).item, args));
                 }
             }
 

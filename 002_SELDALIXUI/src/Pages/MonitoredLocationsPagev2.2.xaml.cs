@@ -1,10 +1,5 @@
-using SELDALIX.Core.Configuration;
-using SELDALIX.UI.ApiServices;
 using SELDALIX.UI.Core;
-using SELDALIX.UI.Events;
 using SELDALIX.UI.Helpers;
-using SELDALIX.UI.Pages.MyTasks.RoutePeople;
-using SELDALIX.UI.ViewModels;
 using FreshMvvm;
 using Newtonsoft.Json.Linq;
 using System;
@@ -19,7 +14,6 @@ using Xamarin.Forms.Maps;
 using Xamarin.Forms.Xaml;
 using DateTime = System.DateTime;
 using Device = Xamarin.Forms.Device;
-using Polygon = SELDALIX.UI.Controls.Polygon;
 
 namespace SELDALIX.UI.Pages
 {

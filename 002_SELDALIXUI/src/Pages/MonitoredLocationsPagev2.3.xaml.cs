@@ -8,6 +8,7 @@ namespace SELDALIX.UI.Pages
 {
     public partial class MonitoredLocationsPagev2 : ContentPage, ITapLock
     {
+#if STALE_COPIES // copies of the main part's TAG and EventSubscriptions, which are the ones in use
         private static readonly String TAG = "SyncDetailsPage";
 
         /// <summary>
@@ -15,5 +16,6 @@ namespace SELDALIX.UI.Pages
         /// immediately.
         /// </summary>
         private static readonly CompositeDisposable EventSubscriptions = new CompositeDisposable();
+#endif
     }
 }

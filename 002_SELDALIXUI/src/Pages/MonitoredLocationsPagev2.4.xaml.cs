@@ -1,6 +1,5 @@
 using SELDALIX.UI.Core;
 using SELDALIX.UI.Extensions;
-using SELDALIX.UI.ViewModels;
 using FreshMvvm;
 using Xamarin.Forms;
 
@@ -8,6 +7,7 @@ namespace SELDALIX.UI.Pages
 {
     public partial class MonitoredLocationsPagev2 : ContentPage, ITapLock
     {
+#if STALE_COPIES // another row for LoadDataTemplate; .5 holds the one CreateRemoveTemplate uses
         /// <summary>
         /// DataTemplate loader and anything else that is needed to 
         /// make the list view work.
@@ -154,5 +154,6 @@ namespace SELDALIX.UI.Pages
             // view's DataTemplate; a new cell, with its own tap recognizer, is built for each row.
             return listViewCell;
         }
+#endif
     }
 }

@@ -5,13 +5,8 @@ using SELDALIX.UI.Core;
 using SELDALIX.Core.Model.Notification;
 using SELDALIX.Core.ViewModel;
 using SELDALIX.UI.Renderer;
-using SELDALIX.Core.Dto;
-using SELDALIX.Core.Database.Tables.Synchronization;
-using SELDALIX.Core.Database.Tables.Texts;
 using SELDALIX.Core.Persistence;
-using SELDALIX.Core.Persistence.Services;
 using SELDALIX.Core.Util;
-using SELDALIX.UI.Core.AppCenter;
 using SELDALIX.Core.Model;
 
 

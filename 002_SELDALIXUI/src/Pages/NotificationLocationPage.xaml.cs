@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using SELDALIX.Core.Model.Notification;
-using SELDALIX.Core.UI;
 using SELDALIX.Core.Util;
 using SELDALIX.Core.ViewModel;
 using SELDALIX.UI.Core;

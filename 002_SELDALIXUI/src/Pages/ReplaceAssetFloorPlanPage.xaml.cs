@@ -1,6 +1,7 @@
 using SELDALIX.Core.Model;
 using SELDALIX.Core.Util;
 using SELDALIX.Core.ViewModel;
+using SELDALIX.UI.Core;
 using SELDALIX.UI.Helpers;
 using SELDALIX.UI.Resx;
 using System;

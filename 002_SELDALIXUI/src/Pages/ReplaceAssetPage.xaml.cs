@@ -43,7 +43,6 @@ namespace SELDALIX.UI.Pages
                         else
                         {
                             await Navigation.PushAsync(new MapPage(vm.GatewayToReplace, false));
-                            return;
                         }
                     }
                     else

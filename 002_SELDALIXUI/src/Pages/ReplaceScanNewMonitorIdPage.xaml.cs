@@ -1,4 +1,3 @@
-using SELDALIX.Core.Exceptions;
 using SELDALIX.Core.Model;
 using System;
 using SELDALIX.Core.Util;

@@ -4,12 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SELDALIX.Core.Model;
 using SELDALIX.Core.Model.Monitor;
-using SELDALIX.Core.Repository;
-using SELDALIX.Core.Api;
 using SELDALIX.Core.ViewModel;
-using SELDALIX.UI.Resources;
-using SELDALIX.Core.Model.EvnEntityes;
-using SELDALIX.UI.Controls;
 using SELDALIX.Core.Services;
 using Microsoft.AppCenter.Crashes;
 
@@ -21,7 +16,7 @@ namespace SELDALIX.UI.Pages
 
         private Asset asset;
 
-        public SurveySummaryPage(Asset asset,Survey survey) : base(asset)
+        public SurveySummaryPage(Asset asset,Survey survey) : base(asset, Resx.AppResources.SITE_SURVEY)
         {
             Log.Debug(TAG, ".ctor");
             this.asset = asset;
@@ -86,7 +81,7 @@ namespace SELDALIX.UI.Pages
             btnFinish.Clicked += async (sender, e) =>
             {
                 // The heat map is pushed on top, so this page stays in the stack under it.
-                await Navigation.PushAsync(new SurveyHeatmapPage(survey));
+                await Navigation.PushAsync(new SurveyHeatmapPage(survey, false));
             };
         }
 	}

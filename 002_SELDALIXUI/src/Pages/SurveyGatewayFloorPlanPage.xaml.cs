@@ -12,7 +12,6 @@ using System;
 using System.Threading.Tasks;
 using SELDALIX.UI.Resx;
 using SELDALIX.Core.Model.Monitor;
-using SELDALIX.Core.Model.Rest;
 using SELDALIX.Core.Model.Enums;
 
 namespace SELDALIX.UI.Pages
@@ -22,19 +21,41 @@ namespace SELDALIX.UI.Pages
     {
         string AreaId;
         Survey _survey;
+
+        /// <summary>
+        /// The area's plan with its gateways; device is the gateway (or an asset of the area) the
+        /// plan is read from. The survey is stored when its first point is started.
+        /// </summary>
+        public SurveyGatewayFloorPlanPage(string areaId, object device, Survey survey = null) : base(device, AppResources.SITE_SURVEY)
+        {
+            InitializeComponent();
+            AreaId = areaId;
+            _survey = survey;
+            btnStartSurvey.Clicked += async (s, e) =>
+            {
+                if (this.AquireTapLock())
+                {
+                    _survey = _survey ?? vm.CreateSurvey(AreaId);
+                    await Navigation.PushAsync(new ChangeInstallationTypePage(new DeviceInstallationDetails(AreaId), true, _survey));
+                    this.ReleaseTapLock();
+                }
+            };
+            LoadData(areaId);
+        }
+
         async Task LoadData(string areaid)
         {
             this.imgFloorPlan.Source = this.imgFloorPlanSource;
             // Only gateways in this area that are not queued to be sent are placed on the plan.
             var gateways = Repository.Instance.GetGateways()
-                .Where(x => x.OwningAreaId == areaid && Repository.Instance.GetGatewayToSendByGatewayId(x.GatewayId) == null);
+                .Where(x => x.OwningAreaId == areaid && Repository.Instance.GetGatewayToSendByGatewayId(x.GatewayId, Operation.Add) == null);
             // With no gateway to show, the user is sent to install one, and this page is removed
             // from the stack so going back skips it.
             if (gateways == null || gateways.Count() == 0)
             {
                 await DisplayAlert("Alert", "You need at least one gateway installed", "OK");
                 var deviceDetails = new DeviceInstallationDetails(areaid, "Gateway", 1, InstallationMode.Area) { WasInstallationTypeSelectedByUser = true };
-                await Navigation.PushAsync(new GatewayFloorPlanPage(deviceDetails, IsInventory: true, _survey));
+                await Navigation.PushAsync(new GatewayFloorPlanPage(deviceDetails, isOnSiteSurvey: true, _survey));
                 var indicatoSurveyGatewayFloorPlan = Navigation.NavigationStack.OfType<SurveyGatewayFloorPlanPage>().FirstOrDefault();
                 if (indicatoSurveyGatewayFloorPlan != null)
                 {

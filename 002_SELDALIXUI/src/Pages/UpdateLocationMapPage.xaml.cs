@@ -40,7 +40,7 @@ namespace SELDALIX.UI.Pages
         /// btnUpdLocation, which needs area.Id.
         /// </summary>
         public UpdateLocationMapPage (Asset asset, Area area) 
-        : base (asset.SensorId, Operation.UpdateGPS, showMenu: false, title: AppResources.UPD_GPS)
+        : base (asset.SensorId, Operation.UpdateGPS, isGateway: false, title: AppResources.UPD_GPS)
         {
             Log.Debug (TAG, ".ctor for sensorID = " + asset.SensorId);
 

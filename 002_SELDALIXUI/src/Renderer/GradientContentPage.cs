@@ -16,7 +16,7 @@ namespace SELDALIX.UI.Renderer
         public GradientContentPage()
         {
             // On iOS this keeps content out of the notch and home-indicator areas.
-            Page.SetUseSafeArea(On<Xamarin.Forms.PlatformConfiguration.iOS>(), true);
+            Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.SetUseSafeArea(On<Xamarin.Forms.PlatformConfiguration.iOS>(), true);
             // The ResourceDictionary indexer throws if this key is missing from the application
             // resources.
             BackgroundColor = (Color)Xamarin.Forms.Application.Current.Resources["GarsalixBlueShade"];

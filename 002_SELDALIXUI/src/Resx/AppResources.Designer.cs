@@ -386,6 +386,15 @@ namespace SELDALIX.UI.Resx {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to ERROR DETAILS.
+        /// </summary>
+        public static string ERRORDETAILSFP_TITLE {
+            get {
+                return ResourceManager.GetString("ERRORDETAILSFP_TITLE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Yes.
         /// </summary>
         public static string ERRORDETAILSFP_YES {

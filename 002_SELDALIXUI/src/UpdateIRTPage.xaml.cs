@@ -37,7 +37,7 @@ namespace SELDALIX.UI
                     {
 
                         var asset = vm.GetAsset();
-                        var deviceInstallationDetails = new DeviceInstallationDetails(asset?.OwningAreaId, "BayerSensorMultiCatch", 1);
+                        var deviceInstallationDetails = new DeviceInstallationDetails(asset?.OwningAreaId, "RalsarexSensorMultiCatch", 1);
                         deviceInstallationDetails.Asset = asset;
                         // Two barcodes are expected for this flow: the retrofit sensor and the
                         // monitor it is linked to.

@@ -290,7 +290,7 @@ namespace SELDALIX.Backend
                     ["address"] = string.Join(", ", new[] { "address1", "city", "zipCode", "country" }.Select(k => Str(postal[k])).Where(v => !string.IsNullOrEmpty(v))),
                     ["timeZoneId"] = Str(old["timeZoneId"]), ["postal"] = postal, ["assets"] = new JsonArray(), ["areas"] = new JsonArray()
                 };
-                Arr(root, "areas").Add(area);
+                Arr(Parent(old) ?? root, "areas").Add(area); // the new pickup place joins the old one's network
                 foreach (var x in Arr(old, "assets").ToList())
                 {
                     Arr(old, "assets").Remove(x);
@@ -310,11 +310,12 @@ namespace SELDALIX.Backend
             On("POST", "/fsn/retrieve", (c, b) =>
             {
                 var gateway = FsnGateway(b);
-                if (gateway == null)
+                if (gateway == null || Str(AreaOf(gateway)["status"]) != "active")
                     return Err(404, "Unknown FSN gateway " + Str(b["gatewayId"]));
+                // The pickup place closes; the retrieved gateway keeps its sensors for a later redeploy.
                 var area = AreaOf(gateway);
-                foreach (var x in Arr(area, "assets").OfType<JsonObject>().ToList())
-                    s.Remove(x);
+                foreach (var m in s.Locations(Str(area["id"])))
+                    m["active"] = false;
                 area["status"] = "inactive";
                 return Ok();
             });
@@ -333,6 +334,10 @@ namespace SELDALIX.Backend
                 o["falsePositive"] = fp;
                 o["DeviceVariant"] = variant;
                 o["Time_Of_Arrival_Dt"] = Str(msg["Time_Of_Arrival"]);
+                // What the dashboard shows for a message: its kind, and a line describing it.
+                var label = IsCapture(msg) ? "Capture" : "Status";
+                o["label"] = label;
+                o["displayString"] = $"{label} from {Str(msg["Device_ID"])} at {Str(msg["Time_Of_Arrival"])}";
                 JsonObject Action(string label, bool markAs) => new JsonObject { ["label"] = label, ["arguments"] = new JsonObject { ["falsePositive"] = markAs } };
                 if (IsCapture(msg))
                     o["actions"] = fp ? new JsonArray(Action("CAPTURE", false)) : new JsonArray(Action("NO CAPTURE", true), Action("EDIT QUANTITY", true));

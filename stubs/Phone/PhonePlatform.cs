@@ -141,11 +141,29 @@ namespace Phone
             foreach (var page in new[] { Application.Current.MainPage }.Concat(top.Navigation.ModalStack)) Enable(page);
         }
 
+        // A date picker given focus opens Android's date dialog, here a prompt answered with the date.
+        static bool OpenDateDialog(DatePicker picker)
+        {
+            var dialog = new PromptArguments("Date", "YYYY-MM-DD", initialValue: picker.Date.ToString("yyyy-MM-dd"));
+            dialog.Result.Task.ContinueWith(t => Post(() =>
+            {
+                if (DateTime.TryParseExact(t.Result, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out var date)) picker.Date = date;
+            }));
+            Dialogs.Add(dialog);
+            return true;
+        }
+
         static IEnumerable<Page> Chain(Page page) => new[] { page }.Concat(Children(page).OfType<Page>().SelectMany(Chain));
 
         static void Enable(Element e)
         {
-            if (e is VisualElement v && !v.IsPlatformEnabled) platformEnabled.SetValue(v, true);
+            if (e is VisualElement v && !v.IsPlatformEnabled)
+            {
+                platformEnabled.SetValue(v, true);
+                if (v is DatePicker picker) picker.FocusChangeRequested += (s, f) => { if (f.Focus) f.Result = OpenDateDialog(picker); };
+                // As on Android, a popped page disappears while it is still on the stack.
+                if (v is NavigationPage nav) ((INavigationPageController)nav).PopRequested += (s, a) => a.Page.SendDisappearing();
+            }
             if (e is Page p && p.Width <= 0) p.Layout(new Rectangle(0, 0, ScreenWidth, ScreenHeight));
             foreach (var c in Children(e).ToList()) if (c != null) Enable(c);
         }

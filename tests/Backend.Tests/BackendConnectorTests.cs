@@ -44,7 +44,7 @@ namespace SELDALIX.Tests
             using var b = new Backend();
             await b.Login();
             Assert.True((await b.Bc.Sync()).Success);
-            Assert.Equal(3, Repository.Instance.GetDeviceAssetTypes().Count);
+            Assert.Equal(4, Repository.Instance.GetDeviceAssetTypes().Count);
             Assert.True(b.ImageExist("fp-1"));
 
             Repository.Instance.InsertRemovedAssetToSend(Repository.Instance.GetAssetBySensorId("SENS-002"));

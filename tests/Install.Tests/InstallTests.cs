@@ -44,6 +44,30 @@ namespace SELDALIX.Tests
         }
 
         [Fact]
+        public void TypeChangedAfterTheScanIsTheQueuedVariant()
+        {
+            Store();
+            var details = new DeviceInstallationDetails("r", "MultiCatch") { Asset = new Asset { SensorId = "S9", OwningAreaId = "r", DeviceVariant = "MultiCatch" } };
+            details.DeviceVariant = "SnapTrap";
+
+            new ConfirmDeviceDeploymentViewModel(details).AddDeviceToSyncQueue();
+
+            Assert.Equal("SnapTrap", Repository.Instance.GetAssetToSendBySensorId("S9", Operation.ADD).DeviceVariant);
+        }
+
+        [Fact]
+        public void MonitorIdCheckPassesOverDevicesWithoutOne()
+        {
+            Store(new Asset { SensorId = "S1", MonitoredLocationName = "1", OwningAreaId = "r", DeviceVariant = "MultiCatch" }, Asset("S2", "2"));
+            var vm = new BaseScanMonitorIdViewModel();
+            vm.Init(new DeviceInstallationDetails("r", "MultiCatch", 2));
+
+            Assert.True(vm.XignalValidation("M9", out _));
+            Assert.False(vm.XignalValidation("MS2", out var duplicate));
+            Assert.Equal("S2", duplicate.SensorId);
+        }
+
+        [Fact]
         public void ExistingMonitoredLocationKeepsItsName()
         {
             Store(Asset("S1", "1"));
@@ -183,9 +207,11 @@ namespace SELDALIX.Tests
             Repository.Instance.InsertAsset(new Asset { SensorId = "SENS-003", OwningAreaId = "Area-X", DeviceVariant = "RalsarexSensorBaitStation" });
             FreshIOC.Container.Register<IBackendConnector>(b.Bc);
 
-            var result = await new UpdateLocationMapPageViewModel().UpdateMonitorLocationSync("SENS-003", 52.6, 13.5);
+            var vm = new UpdateLocationMapPageViewModel();
+            var result = await vm.UpdateMonitorLocationSync("SENS-003", 52.6, 13.5);
 
             Assert.False(result.Pass);
+            Assert.True(vm.SendFailed);
             Assert.Contains("Unknown area", result.ErrorMessage);
             Assert.Equal(Operation.REDEPLOY, Repository.Instance.GetAssetsToSend().Single().Operation);
         }

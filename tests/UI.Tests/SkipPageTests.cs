@@ -4,6 +4,7 @@ using System.Linq;
 using Phone;
 using SELDALIX.Core.Dependencies;
 using SELDALIX.Core.Model;
+using SELDALIX.Core.Model.Monitor;
 using SELDALIX.Core.Persistence;
 using SELDALIX.Core.ViewModel;
 using SELDALIX.Host;
@@ -52,6 +53,47 @@ namespace SELDALIX.Tests
             var page = NextPage("r1");
             Assert.Equal("k", ((FloorPlanViewModel)Assert.IsType<FloorPlanPage>(page).BindingContext).AreaId);
             Assert.IsType<MonitoredLocationsPagev2>(NextPage("r1", toMonitoredLocations: true));
+        }
+
+        [Fact]
+        public void ANewLocationIsTappedOnThePlanAndAnExistingOneIsChosenFromTheList()
+        {
+            NextPage("r1");
+            Page Choose(bool existing)
+            {
+                var nav = (Application.Current.MainPage = new NavigationPage(new ContentPage())).Navigation;
+                nav.PushAsync(new ContentPage()).Wait();
+                var page = new ChangeInstallationTypePage(new DeviceInstallationDetails("k"));
+                nav.PushAsync(page).Wait();
+                ((ChangeInstallationTypeViewModel)page.BindingContext).ExistingLocationMode = existing;
+                ((IButtonController)page.FindByName<Button>("btnChangeMode")).SendClicked();
+                PhonePlatform.Settle();
+                return nav.NavigationStack.Last();
+            }
+
+            Assert.IsType<FloorPlanPage>(Choose(false));
+            var list = Assert.IsType<MonitoredLocationsPage>(Choose(true));
+            ((MonitoredLocationsPageViewModel)list.BindingContext).MonitoredLocations = new() { new MonitoredLocation { Name = "3" } };
+            list.FindByName<ListView>("listView").NotifyRowTapped(0);
+            PhonePlatform.Settle();
+            var plan = Assert.IsType<FloorPlanPage>(Application.Current.MainPage.Navigation.NavigationStack.Last());
+            Assert.Equal("3", ((FloorPlanViewModel)plan.BindingContext).DeviceDetails.MonitoredLocation.Name);
+        }
+
+        [Fact]
+        public void UpdateIrtOfAnInstalledSensorAsksForItsNewMonitorId()
+        {
+            NextPage("r1");
+            Repository.Instance.InsertAsset(new Asset { SensorId = "S1", OwningAreaId = "k", DeviceVariant = "RalsarexSensorSnapTrapMouse" });
+            var nav = (Application.Current.MainPage = new NavigationPage(new ContentPage())).Navigation;
+            var page = new UpdateIRTPage();
+            nav.PushAsync(page).Wait();
+
+            page.FindByName<Entry>("assetBarcode").Text = "S1";
+            ((IButtonController)page.FindByName<Button>("btnConfirmRetrofit")).SendClicked();
+            PhonePlatform.Settle();
+
+            Assert.IsType<ScanMonitorIdPage>(nav.NavigationStack.Last());
         }
 
         [Fact]

@@ -399,7 +399,7 @@ namespace SELDALIX.Core.Persistence
         public Asset GetAssetByMonitorId(string MonitorId)
         {
             var assets = _connection.Table<Asset>().ToList();
-            var a = assets.FirstOrDefault(arg => arg.MonitorId.Equals(MonitorId, StringComparison.CurrentCultureIgnoreCase));
+            var a = assets.FirstOrDefault(arg => string.Equals(arg.MonitorId, MonitorId, StringComparison.CurrentCultureIgnoreCase));
             return a;
         }
         public Asset GetAssetBySensorId(string SensorId)

@@ -51,6 +51,8 @@ namespace SELDALIX.Core.ViewModel
             var asset = _deviceDetails.Asset;
             asset.MonitoredLocationName = MonitoredLocationName;
             asset.InstallationMode = _deviceDetails.InstallationMode;
+            // The FSN type choice changes only the details' variant.
+            asset.DeviceVariant = _deviceDetails.DeviceVariant;
             Log.Debug(TAG, ".AddDeviceToSyncQueue " + asset);
             Repository.Instance.InsertAsset(asset);
             Repository.Instance.InserDeviceToSend(asset, Operation.ADD);

@@ -24,6 +24,16 @@ namespace SELDALIX.Core.ViewModel
 
         public string DeviceId { get; set; }
 
+        bool _sendFailed;
+        /// <summary>
+        /// True after UpdateMonitorLocationSync was refused: the summary then offers the error.
+        /// </summary>
+        public bool SendFailed
+        {
+            get => _sendFailed;
+            set => SetProperty(ref _sendFailed, value);
+        }
+
         /// <summary>
         /// Stores the position on the asset and queues it as a REDEPLOY, which the sync sends like
         /// an installation; an earlier queued REDEPLOY of the device is replaced. Null when no
@@ -64,6 +74,7 @@ namespace SELDALIX.Core.ViewModel
             var assetToSend = QueuePosition(sensorId, lat, lng);
             var response = assetToSend == null ? "error" : await FreshIOC.Container.Resolve<IBackendConnector>().UpdateMonitorLocationSync(assetToSend);
             bool pass = response == "Ok";
+            SendFailed = !pass;
             return new SendAssetResult
             {
                 Operation = Operation.REDEPLOY,

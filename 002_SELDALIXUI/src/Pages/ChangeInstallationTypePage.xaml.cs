@@ -100,11 +100,11 @@ namespace SELDALIX.UI.Pages
                     }
                     else if (vm.InstallationModes[vm.InstallationModeIndex].Equals(InstallationMode.Existing))
                     { 
-                        await navigation.PushAsync(new FloorPlanPage(deviceDetails));
+                        await navigation.PushAsync(new MonitoredLocationsPage(deviceDetails));
                     }
                     else if (vm.InstallationModes[vm.InstallationModeIndex].Equals(InstallationMode.New))
                     { 
-                        await navigation.PushAsync(new MonitoredLocationsPage(deviceDetails));
+                        await navigation.PushAsync(new FloorPlanPage(deviceDetails));
                     } 
                     
 

@@ -34,9 +34,9 @@ namespace SELDALIX.UI.Pages
             {
                 ((ListView)sender).SelectedItem = null; 
             };
-            // The handler is chosen once, from the installation mode at construction. In Scan mode
-            // a tap picks a location for the floor plan instead of opening its details.
-            if (vm.DeviceDetails.InstallationMode.Equals(InstallationMode.Scan))
+            // The handler is chosen once, from the installation mode at construction. In Existing
+            // mode a tap picks a location for the floor plan instead of opening its details.
+            if (vm.DeviceDetails.InstallationMode.Equals(InstallationMode.Existing))
             {
                 listView.ItemTapped += ListView_ItemTappedFloorPlanChangeMode;
             }

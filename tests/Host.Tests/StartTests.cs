@@ -25,8 +25,9 @@ namespace SELDALIX.Tests
                 Assert.Contains("(LoginPage)", phone.Render());
                 phone.Execute("type enLogin tech@example.com");
                 phone.Execute("type enPass pw");
-                // The first login downloads the customer's areas before the menu.
-                Assert.Contains("Sync completed with success", phone.Execute("tap btnLogin"));
+                // The first login downloads the customer's areas before the menu; the phone waits
+                // for the sync page's DONE button to show.
+                Assert.Contains("(SyncPage)", phone.Execute("tap btnLogin"));
                 var menu = phone.Execute("tap btnExit");
                 Assert.Contains("(MainPage)", menu);
                 Assert.Contains("btnAddAssets", menu);

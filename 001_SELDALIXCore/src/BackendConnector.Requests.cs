@@ -66,7 +66,7 @@ namespace SELDALIX.Core
         /// </summary>
         public Task<HTTPResponse> ExecuteRequest(string url, string content = null, string method = "POST")
         {
-            return Send(new HttpRequestMethod(method), url, content == null ? null : new StringContent(content, Encoding.UTF8, "application/json"));
+            return Send(new HttpMethod(method.ToUpperInvariant()), url, content == null ? null : new StringContent(content, Encoding.UTF8, "application/json"));
         }
 
         public Task<HTTPResponse> ExecuteFileRequest(string url, byte[] data)
@@ -94,11 +94,6 @@ namespace SELDALIX.Core
             if (!response.IsSuccessStatusCode)
                 throw new BackendException(body) { HTTPStatusCode = (int)response.StatusCode };
             return new HTTPResponse { StatusCode = (int)response.StatusCode, Content = body };
-        }
-
-        class HttpRequestMethod : HttpMethod
-        {
-            public HttpRequestMethod(string method) : base(method.ToUpperInvariant()) { }
         }
 
         async Task<T> Get<T>(string url)

@@ -109,6 +109,13 @@ namespace SELDALIX.Core
             return JsonConvert.DeserializeObject<AuthenticateResult>(resp.Content);
         }
 
+        public async Task<ForgotPasswordResult> ForgotPassword(ForgotPasswordRequest request)
+        {
+            Util.Log.Debug(TAG, ".ForgotPassword");
+            var resp = await ExecuteRequest(UserMgmtEndPointHost + "/SELDALIX/UserMgmt/forgotpassword", JsonConvert.SerializeObject(request), "POST");
+            return JsonConvert.DeserializeObject<ForgotPasswordResult>(resp.Content);
+        }
+
         public Task<IEnumerable<AreaFull>> GetAllAreas(string customerAreaId)
         {
             return Get<IEnumerable<AreaFull>>($"{CustomerMgmtDataHost}/customers/{customerAreaId}/areas");

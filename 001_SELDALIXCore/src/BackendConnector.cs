@@ -557,8 +557,8 @@ namespace SELDALIX.Core
                 new JProperty("Comment", ((BaseDeviceToSend)deviceToSend).Comment),
                 new JProperty("FloorPlanPositionX", ((BaseDeviceToSend)deviceToSend).X),
                 new JProperty("FloorPlanPositionY", ((BaseDeviceToSend)deviceToSend).Y),
-                new JProperty("LocationLatitude", ((BaseDeviceToSend)deviceToSend).Latitude == 0 ? App.location.Latitude : ((BaseDeviceToSend)deviceToSend).Latitude),
-                new JProperty("LocationLongitude", ((BaseDeviceToSend)deviceToSend).Longitude == 0 ? App.location.Longitude : ((BaseDeviceToSend)deviceToSend).Longitude)
+                new JProperty("LocationLatitude", (((BaseDeviceToSend)deviceToSend).Latitude ?? 0) == 0 ? App.location.Latitude : ((BaseDeviceToSend)deviceToSend).Latitude),
+                new JProperty("LocationLongitude", (((BaseDeviceToSend)deviceToSend).Longitude ?? 0) == 0 ? App.location.Longitude : ((BaseDeviceToSend)deviceToSend).Longitude)
             };
             if (deviceToSend is AssetToSend)
             {

@@ -22,6 +22,7 @@ namespace SELDALIX.Core
 
         Task<AuthenticateResult> Login(AuthenticateRequest request);
         Task<AuthenticateResult> VerifyToken(VerifyTokenRequest authenticationToken);
+        Task<ForgotPasswordResult> ForgotPassword(ForgotPasswordRequest request);
         Task<HTTPResponse> UpdatePrivacyPolicy(string email);
         Task<SyncResult> Sync();
         Task<int> SoftSync();

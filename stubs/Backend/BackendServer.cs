@@ -94,6 +94,8 @@ namespace SELDALIX.Backend
                 s.Tokens[token] = u;
                 return Json(Auth(u, token));
             });
+            On("POST", "/SELDALIX/UserMgmt/forgotpassword", (c, b) =>
+                s.User(Str(b["Email"])) == null ? Err(404, "No user has this e-mail address") : Json(new JsonObject { ["success"] = true }));
             On("GET", "/SELDALIX/UserMgmt/token/{token}", (c, b) =>
                 s.Tokens.TryGetValue(R(c, "token"), out var u) ? Json(Auth(u, R(c, "token"))) : Err(401, "Invalid or expired token"));
             On("PUT", "/SELDALIX/UserMgmt/user/{email}/update", (c, b) =>
@@ -325,6 +327,8 @@ namespace SELDALIX.Backend
             {
                 var o = m.DeepClone().AsObject();
                 o["aggregatedStatus"] = s.StatusOf(m);
+                // As for a device installed without one, a location with no floor-plan position is at 0,0.
+                o["floorPlanPosition"] ??= new JsonObject { ["x"] = 0, ["y"] = 0 };
                 return o;
             }
             JsonObject MsgOut(JsonObject msg, string variant)
@@ -348,7 +352,8 @@ namespace SELDALIX.Backend
                 if (s.Area(R(c, "aid")) == null)
                     return Err(404, "Unknown area " + R(c, "aid"));
                 var status = Q(c, "status");
-                var list = s.Locations(R(c, "aid")).Where(m => status == "" || Bool(m["active"]) == (status == "active"));
+                // "active" and "inactive" pick those locations; any other status (the app sends "status: all") gives all.
+                var list = s.Locations(R(c, "aid")).Where(m => status != "active" && status != "inactive" || Bool(m["active"]) == (status == "active"));
                 return Json(new JsonObject { ["monitoredLocation"] = Nodes(list.Select(Ml)) });
             });
             On("GET", "/areas/{aid}/monitoredlocations/historic", (c, b) =>
@@ -555,7 +560,7 @@ namespace SELDALIX.Backend
                 var issue = s.List("issues").OfType<JsonObject>().FirstOrDefault(i => Str(i["monitoredLocationId"]) == R(c, "id"));
                 if (issue == null)
                     return Err(404, "Unknown issue " + R(c, "id"));
-                issue["serviceDeskTicket"] = true;
+                issue["replacementRequested"] = true; // what the app reads as Issue.ReplacementRequested
                 return Json(new JsonObject { ["success"] = true }, 201);
             });
         }

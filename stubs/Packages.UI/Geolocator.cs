@@ -110,7 +110,8 @@ namespace Plugin.Geolocator
             return Task.FromResult(true);
         }
 
+        // No street data can be had here: the one address found is the position asked for.
         public Task<IEnumerable<Address>> GetAddressesForPositionAsync(Position position) =>
-            Task.FromResult<IEnumerable<Address>>(new Address[0]);
+            Task.FromResult<IEnumerable<Address>>(new[] { new Address { Latitude = position.Latitude, Longitude = position.Longitude } });
     }
 }

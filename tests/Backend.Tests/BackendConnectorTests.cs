@@ -39,6 +39,16 @@ namespace SELDALIX.Tests
         }
 
         [Fact]
+        public async Task AForgottenPasswordIsSentForAKnownAddressOnly()
+        {
+            using var b = new Backend();
+
+            Assert.True((await b.Bc.ForgotPassword(new ForgotPasswordRequest { Email = "tech@example.com" })).Success);
+            var e = await Assert.ThrowsAsync<BackendException>(() => b.Bc.ForgotPassword(new ForgotPasswordRequest { Email = "nobody@example.com" }));
+            Assert.Equal(404, e.HTTPStatusCode);
+        }
+
+        [Fact]
         public async Task SyncDownloadsTheTreeAndUploadsQueuedAddRemoveAndReplace()
         {
             using var b = new Backend();

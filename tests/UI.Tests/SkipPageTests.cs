@@ -19,7 +19,7 @@ namespace SELDALIX.Tests
     public class SkipPageTests
     {
         // Customer c → building b → floor f (each the only child) → rooms r1 and r2; r1 holds only k.
-        static Page NextPage(string areaId, bool toMonitoredLocations = false, bool fsn = false, bool withGateway = false)
+        internal static Page NextPage(string areaId, bool toMonitoredLocations = false, bool fsn = false, bool withGateway = false)
         {
             // The app starts as on the phone, on a fresh store.
             PhonePlatform.Init();

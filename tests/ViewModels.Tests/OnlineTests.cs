@@ -24,6 +24,9 @@ namespace SELDALIX.Tests
             Assert.True(issue.ShowRequestButton);
             Assert.Equal("1", (await vm.GetDetails(issue)).Name);
             Assert.True(await vm.CreateServiceDeskTicket(issue));
+            // Reopened, the alert offers no second ticket.
+            await vm.GetCurrentIssues();
+            Assert.False(vm.Alerts.Single().ShowRequestButton);
             Assert.False(await vm.CreateServiceDeskTicket(new Issue { MonitoredLocationId = "MonitoredLocation-99" }));
         }
 
@@ -38,7 +41,9 @@ namespace SELDALIX.Tests
             Assert.Equal(2, vm.Messages.Count);
             Assert.All(vm.AllMessages, m => Assert.Equal(DateTime.Parse(m.Time_Of_Arrival), m.Time_Of_Arrival_Dt));
 
-            await vm.GetDeviceMessages("SENS-001", " gw-0 ", new DateTime(2024, 5, 2, 0, 0, 0, DateTimeKind.Utc).ToLocalTime(), null);
+            // FROM and TO on the same day keep that whole day.
+            var day = new DateTime(2024, 5, 2, 0, 0, 0, DateTimeKind.Utc).ToLocalTime();
+            await vm.GetDeviceMessages("SENS-001", " gw-0 ", day, day);
             Assert.Equal("2024-05-02T06:30:00Z", vm.Messages.Single().Time_Of_Arrival);
 
             await vm.GetDeviceMessages("SENS-001", "FSN", null, null);

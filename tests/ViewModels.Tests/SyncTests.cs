@@ -62,6 +62,20 @@ namespace SELDALIX.Tests
         }
 
         [Fact]
+        public async Task ADeviceQueuedWithoutAPositionIsSentWhereThePhoneIs()
+        {
+            TestStore.Reset();
+            await using var app = await Online.Start();
+            App.location = new LocationModel { Latitude = 52.5, Longitude = 13.4 };
+            Repository.Instance.InserDeviceToSend(new AssetToSend { SensorId = "SENS-300", OwningAreaId = "Area-FL1", CustomerId = "Customer-1", DeviceVariant = "RalsarexSensorMultiCatch", MonitoredLocationName = "9", Operation = Operation.ADD }, Operation.ADD);
+
+            await new SyncPageViewModel().Synchronize();
+
+            var location = (await new BackendConnector().GetMonitoredLocations("Area-FL1", "active")).Single(m => m.Name == "9");
+            Assert.Equal((52.5, 13.4), (location.GpsLocation.Lat, location.GpsLocation.Lng));
+        }
+
+        [Fact]
         public async Task AnOutdatedEndpointReachesTheViewModel()
         {
             TestStore.Reset();

@@ -10,7 +10,7 @@ namespace SELDALIX.Core.ViewModel
     {
         protected DeviceInstallationDetails _deviceDetails;
 
-        string _scanId;
+        string _scanId = string.Empty;
         public string ScanId
         {
             get => _scanId;

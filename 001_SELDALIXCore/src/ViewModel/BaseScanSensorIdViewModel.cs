@@ -12,7 +12,7 @@ namespace SELDALIX.Core.ViewModel
 
         public bool isGateway;
 
-        string _sensorId;
+        string _sensorId = string.Empty;
         public string SensorId
         {
             get => _sensorId;

@@ -39,7 +39,7 @@ namespace SELDALIX.Core.ViewModel
         /// <summary>
         /// Loads the device's messages, with their arrival time as a local date, keeping those
         /// that came through a gateway whose id contains gatewayId (ignoring case) between from
-        /// and to (each when set). A backend error leaves the lists empty.
+        /// and the end of the day to (each when set). A backend error leaves the lists empty.
         /// </summary>
         public async Task GetDeviceMessages(string deviceId, string gatewayId, DateTime? from, DateTime? to)
         {
@@ -55,7 +55,7 @@ namespace SELDALIX.Core.ViewModel
             }
             foreach (var message in messages)
                 message.Time_Of_Arrival_Dt = DateTime.TryParse(message.Time_Of_Arrival, CultureInfo.InvariantCulture, DateTimeStyles.None, out var time) ? time : (DateTime?)null;
-            AllMessages = messages.Where(m => (from == null || m.Time_Of_Arrival_Dt >= from) && (to == null || m.Time_Of_Arrival_Dt <= to)
+            AllMessages = messages.Where(m => (from == null || m.Time_Of_Arrival_Dt >= from) && (to == null || m.Time_Of_Arrival_Dt < to.Value.Date.AddDays(1))
                 && (string.IsNullOrWhiteSpace(gatewayId) || (m.Gateway_ID ?? "").IndexOf(gatewayId.Trim(), StringComparison.CurrentCultureIgnoreCase) > -1)).ToList();
             Messages = new CustomObservableCollection<MonitoredLocationMessage>(AllMessages);
         }

@@ -113,7 +113,7 @@ namespace SELDALIX.UI.Pages
                 {
                     if (dtTo.NullableDate != null)
                     {
-                        messages = messages.Where(x => x.Time_Of_Arrival_Dt <= dtTo.NullableDate);
+                        messages = messages.Where(x => x.Time_Of_Arrival_Dt < dtTo.NullableDate.Value.Date.AddDays(1));
                     }
                 }
                 if (!string.IsNullOrEmpty(txtGateway.Text))

@@ -170,7 +170,7 @@ namespace SELDALIX.UI.Pages
                 {
                     if (dtFrom.NullableDate != null)
                     {
-                        // Both ends of the range are inclusive.
+                        // Both ends of the range are inclusive: the TO date counts to its end.
                         results = results.Where(x => x.Time_Of_Arrival_Dt >= dtFrom.NullableDate.Value);
                     }
                 }
@@ -178,7 +178,7 @@ namespace SELDALIX.UI.Pages
                 {
                     if (dtTo.NullableDate != null)
                     {
-                        results = results.Where(x => x.Time_Of_Arrival_Dt <= dtTo.NullableDate.Value);
+                        results = results.Where(x => x.Time_Of_Arrival_Dt < dtTo.NullableDate.Value.Date.AddDays(1));
                     }
                 }
                 if (!string.IsNullOrEmpty(txtGateway.Text))

@@ -252,7 +252,7 @@ namespace SELDALIX.Core
                             break;
                         case Operation.REMOVE:
                             operationCompleted = Operation.REMOVE;
-                            url = url + "/" + gatewayToSend.GatewayId;
+                            url = url.Replace("?json=true", "/" + gatewayToSend.GatewayId + "?json=true");
                             resp = await ExecuteRequest(url, null, method: "DELETE");
                             break;
                     }

@@ -236,8 +236,7 @@ namespace SELDALIX.Backend
                 return Json(new JsonObject { ["monitorReady"] = false, ["monitorConfigured"] = 0 });
             }
             On("DELETE", "/customers/{cid}/areas/{aid}/assets/{sid}", (c, b) => Delete(c, R(c, "sid")));
-            // The gateway removal puts its id after the query string: ...v2/assets?json=true/{id}
-            On("DELETE", "/customers/{cid}/areas/{aid}/v2/assets/{sid?}", (c, b) => Delete(c, R(c, "sid") ?? Q(c, "json").Split('/').Last()));
+            On("DELETE", "/customers/{cid}/areas/{aid}/v2/assets/{sid}", (c, b) => Delete(c, R(c, "sid")));
             On("POST", "/customers/{cid}/areas/{aid}/assets/{sid}", (c, b) =>
             {
                 var area = s.Area(R(c, "aid"));

@@ -74,15 +74,22 @@ namespace SELDALIX.Tests
         }
 
         [Fact]
-        public async Task AddedGatewayIsListedInItsArea()
+        public async Task AddedGatewayIsListedInItsAreaAndGoneOnceRemoved()
         {
             using var b = new Backend();
-            Repository.Instance.InserDeviceToSend(new GatewayToSend { GatewayId = "GW-002", CustomerId = "Customer-1", OwningAreaId = "Area-EXT1", Operation = Operation.ADD }, Operation.ADD);
+            var gateway = new GatewayToSend { GatewayId = "GW-002", CustomerId = "Customer-1", OwningAreaId = "Area-EXT1", Operation = Operation.ADD };
+            Repository.Instance.InserDeviceToSend(gateway, Operation.ADD);
 
             var results = await b.Bc.SentGatewaysToBackend(Repository.Instance.GetGatewaysToSend(), new SyncProgressEventData());
 
             Assert.Equal(201, results.Single().StatusCode);
             Assert.Equal("GW-002", (await b.Bc.GetGateways("Area-EXT1")).Single().gatewayId);
+
+            gateway.Operation = Operation.REMOVE;
+            results = await b.Bc.SentGatewaysToBackend(new List<GatewayToSend> { gateway }, new SyncProgressEventData());
+
+            Assert.True(results.Single().Pass, results.Single().ErrorMessage);
+            Assert.Empty(await b.Bc.GetGateways("Area-EXT1"));
         }
 
         [Fact]

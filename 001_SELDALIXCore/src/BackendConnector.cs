@@ -86,7 +86,7 @@ namespace SELDALIX.Core
                 areaName = "/v2";
                 concat = "&";
             }
-            string endpoint = $"{CustomerMgmtDataHost}/customers/{Configuration.CustomerEmail}/areas/{areaId}{areaName}/MonitoredLocations/{monitoredLocationId}{concat}longitude={lng}&latitude={lat}&locationType=LatLng";
+            string endpoint = $"{CustomerMgmtDataHost}/customers/{Configuration.CustomerEmail}/areas/{areaId}{areaName}/MonitoredLocations/{monitoredLocationId}{concat}longitude={lng.ToString(System.Globalization.CultureInfo.InvariantCulture)}&latitude={lat.ToString(System.Globalization.CultureInfo.InvariantCulture)}&locationType=LatLng";
             string error = "";
             try
             {
@@ -587,14 +587,14 @@ namespace SELDALIX.Core
 #if STALE_COPIES // older copies of CreateArea; BackendConnector.3.cs holds the one in use
         private async Task<string> CreateArea(AreaToSend areaToSend, string floorPlanFileName)
         {
-            var jsonContent = "{\"Name\": \"" + areaToSend.Name + "\",\"Width\": \"" + areaToSend.Width +
+            var jsonContent = "{\"Name\": \"" + EscapeJsonText(areaToSend.Name) + "\",\"Width\": \"" + areaToSend.Width +
                 "\",\"Heigth\": \"" + areaToSend.Height +
                 "\",\"Order\": \"" + areaToSend.Order +
                 "\",\"Scale\": \"" + areaToSend.Scale +
                 "\",\"Latitude\": \"" + (areaToSend.Latitude == 0 ? App.location.Latitude : areaToSend.Latitude) +
                 "\",\"Longitude\": \"" + (areaToSend.Longitude == 0 ? App.location.Longitude : areaToSend.Longitude) +
                 "\",\"NumOfStories\": \"" + areaToSend.NumOfStories +
-                "\",\"Country\": \"" + areaToSend.Country + "\"}";
+                "\",\"Country\": \"" + EscapeJsonText(areaToSend.Country) + "\"}";
 
             var customerAreaDataPath = "";
 
@@ -625,6 +625,12 @@ namespace SELDALIX.Core
             // The area-creation response body is returned whether or not a floor plan upload
             // happened.
             return resp.Content;
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = JsonConvert.ToString(value);
+            return quoted.Substring(1, quoted.Length - 2);
         }
 #endif
 

@@ -60,7 +60,7 @@ namespace SELDALIX.Core
             p= new Area
             {
                 Id = Guid.NewGuid().ToString(),
-                AreaType = "Customer",
+                AreaType = "CUSTOMER",
                 ContactPerson = "Doe, Jane",
                 Address = "100 Sample Ave.\nSpringfield, XX 00001"
             };
@@ -71,7 +71,7 @@ namespace SELDALIX.Core
             {
                 Name = "Only Facility",
                 Id = Guid.NewGuid().ToString(),
-                AreaType = "Facility",
+                AreaType = "FACILITY",
                 ParentArea = p,
                 ParentAreaId = p.Id,
                 Address = "200 Sample Road\nRiverton, XX 00002",
@@ -87,7 +87,7 @@ namespace SELDALIX.Core
             p= new Area
             {
                 Id = "Customer-80ccb877908f4814a0ed80d56ede5c76",
-                AreaType = "Customer",
+                AreaType = "CUSTOMER",
                 ContactPerson = "Doe, Jane",
                 Address = "100 Sample Ave.\nSpringfield, XX 00001"
             };
@@ -96,7 +96,7 @@ namespace SELDALIX.Core
             {
                 Name = "Only Facility",
                 Id = "Area-cffafbd269c240bfba1a6c668c1b76bb",
-                AreaType = "Facility",
+                AreaType = "FACILITY",
                 ParentArea = p,
                 ParentAreaId = p.Id,
                 Address = "200 Sample Road\nRiverton, XX 00002",
@@ -111,7 +111,7 @@ namespace SELDALIX.Core
             {
                 Id = Guid.NewGuid().ToString(),
                 Name = "Micro Offices Ltd.",
-                AreaType = "Customer",
+                AreaType = "CUSTOMER",
                 ContactPerson = "Doe, Jane",
                 Address = "300 Sample Drive\nLakeside, XX 00003"
             };
@@ -127,7 +127,7 @@ namespace SELDALIX.Core
             a = new Area
             {
                 Id = Guid.NewGuid().ToString(),
-                AreaType = "Customer",
+                AreaType = "CUSTOMER",
                 ContactPerson = "Doe, Jane",
                 Address = "400 Sample St.\nHillview, XX 00004",
                 Name = "Three Layer Company"

@@ -87,7 +87,7 @@ namespace SELDALIX.Core.Model.Monitor
             get
             {
                 var qty = 0;
-                if(Actions != null && Actions.Count > 0 && Actions[0].arguments.falsePositive)
+                if(Actions != null && Actions.Count > 0 && Actions[0].arguments != null && Actions[0].arguments.falsePositive)
                 {
                     if (speciesQuantity != null && speciesQuantity.speciesQty != null)
                     {
@@ -95,7 +95,7 @@ namespace SELDALIX.Core.Model.Monitor
                         {
                             qty += item.Value;
                         }
-                        foreach (var item in speciesQuantity.otherQty)
+                        foreach (var item in speciesQuantity.otherQty ?? new Dictionary<string, int>())
                         {
                             qty += item.Value;
                         }

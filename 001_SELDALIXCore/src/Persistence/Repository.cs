@@ -185,7 +185,7 @@ namespace SELDALIX.Core.Persistence
 
         public List<Asset> GetAssetsByIds(List<string> assetIds)
         {
-            var assets = _connection.Query<Asset>("SELECT * from Asset where MonitorId in ? ", assetIds);
+            var assets = _connection.Query<Asset>("SELECT * from Asset where MonitorId in (" + string.Join(",", assetIds.Select(x => "?")) + ") ", assetIds.Cast<object>().ToArray());
             // Names that parse as integers sort first, numerically. All others share int.MaxValue
             // and then sort by name. For example, "10", "2", "B", "A1" become "2", "10", "A1",
             // "B".

@@ -349,7 +349,7 @@ namespace SELDALIX.Core.ViewModel
                 //Merging 
                 foreach (var ml in MonitoredLocationsHeatMap.monitoredLocations.monitoredLocation)
                 {
-                    var mlD = MonitoredLocations.Where(x => x.Id == ml.Id).FirstOrDefault();
+                    var mlD = MonitoredLocations?.Where(x => x.Id == ml.Id).FirstOrDefault();
                     
                     if (mlD != null)
                     {

@@ -113,7 +113,7 @@ namespace SELDALIX.Core.ViewModel
         public Task OnSleep()
         {
             // Removing the listener stops scans reaching this page while it is hidden;
-            // OnResumeAsync only turns the camera back on.
+            // OnResumeAsync attaches it again when the camera is turned back on.
             BarcodeCapture.RemoveListener(this);
             // turn off the camera
             return Camera?.SwitchToDesiredStateAsync(FrameSourceState.Off);
@@ -152,6 +152,9 @@ namespace SELDALIX.Core.ViewModel
         {
             // Switch camera on to start streaming frames and enable the barcode capture mode.
             // The camera is started asynchronously and will take some time to completely turn on.
+            // The listener is detached first so that it is never attached twice.
+            BarcodeCapture.RemoveListener(this);
+            BarcodeCapture.AddListener(this);
             return Camera?.SwitchToDesiredStateAsync(FrameSourceState.On);
         }
         public void OnObservationStarted(BarcodeCapture barcodeCapture)

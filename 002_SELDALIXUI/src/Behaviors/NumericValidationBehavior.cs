@@ -56,11 +56,11 @@ namespace SELDALIX.UI.Behaviors
 
             // The pattern is anchored with ^ and $, so the whole text must match; a RegEx of
             // "[0-9]*" rejects "12a".
-            if (!System.Text.RegularExpressions.Regex.Match(entry.Text, "^" + RegEx + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success)
+            if (!System.Text.RegularExpressions.Regex.Match(entry.Text ?? string.Empty, "^" + RegEx + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success)
             {
                 // Text that cleans to nothing is never rolled back, so clearing the field always
                 // sticks.
-                if (txt.Length > 0)
+                if (!string.IsNullOrEmpty(txt))
                     entry.Text = e.OldTextValue ?? string.Empty;
             }
         }

@@ -63,7 +63,7 @@ namespace SELDALIX.UI{
                     // An empty name is rejected before the uniqueness check runs, and a name
                     // already used in this asset area is rejected too; both cases show the same
                     // error text and leave the navigation stack untouched.
-                    if (MonitoredLocationName.Text.Length > 0 && MonitoredLocationName.Text.IsMonitoredLocationNameUnique(vm.AssetAreaId))
+                    if (!string.IsNullOrEmpty(MonitoredLocationName.Text) && MonitoredLocationName.Text.IsMonitoredLocationNameUnique(vm.AssetAreaId))
                     {           
                         FreshMvvm.FreshIOC.Container.Resolve<IBackendConnector>().TrySoftSync(deviceDetails.Asset.SensorId, deviceDetails.DeviceVariant);
                         bool IsFSN = Repository.Instance.GetArea(vm.DeviceDetails.AreaId).IsFSN;

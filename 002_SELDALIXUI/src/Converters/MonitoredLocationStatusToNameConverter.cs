@@ -61,9 +61,9 @@ namespace SELDALIX.UI.Converters
             {
                 if(status.Capture)
                 {
-                    // Triggered is nullable, and the cast throws when it has no value. A triggered
+                    // Triggered is nullable, and no value counts as not triggered. A triggered
                     // capture is shown by showTriggered instead of as a capture.
-                    if (!(bool)status.Triggered)
+                    if (!(status.Triggered ?? false))
                     {
                         return !IsBaitStation(det);
                     }
@@ -75,7 +75,7 @@ namespace SELDALIX.UI.Converters
         {
             // Unlike showCapture, this does not check Status for null. It relies on Convert having
             // checked it already.
-            return (bool)det.Status.Triggered && !this.IsBaitStation(det);
+            return (det.Status.Triggered ?? false) && !this.IsBaitStation(det);
         }
 
         private string translateSensorMode(int? sensormode)
@@ -172,7 +172,7 @@ namespace SELDALIX.UI.Converters
 
                         var deviceAssetType = Repository.Instance.GetDeviceAssetTypes().Where(x => x.ID == det.DeviceVariant).FirstOrDefault();
 
-                        messageDesc = messageDesc + "The Sensor on monitored location '" + det.Name + "' is reporting as a '" + this.translateSensorMode(lastMessage?.BCS_Sensor_Mode) + "' but it was installed as a '" + deviceAssetType.Label + "'. Press the button or re-install the Sensor.";
+                        messageDesc = messageDesc + "The Sensor on monitored location '" + det.Name + "' is reporting as a '" + this.translateSensorMode(lastMessage?.BCS_Sensor_Mode) + "' but it was installed as a '" + deviceAssetType?.Label + "'. Press the button or re-install the Sensor.";
                     }
                 }
             }

@@ -18,7 +18,7 @@ namespace SELDALIX.UI.Converters
             {
                 // Only the first alert is checked. If Alerts is null, the null-conditional
                 // comparison is false, so the buttons show instead of throwing.
-                return(!((value as Issue)?.Alerts.Count > 0) || string.IsNullOrEmpty((value as Issue)?.Alerts[0].name) ||
+                return(!((value as Issue)?.Alerts?.Count > 0) || string.IsNullOrEmpty((value as Issue)?.Alerts[0].name) ||
                        !((value as Issue)?.Alerts[0].name.ToLower() == "sensorpoweredonnotinstalled"));
             }
 

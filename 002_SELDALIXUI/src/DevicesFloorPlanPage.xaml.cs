@@ -44,6 +44,8 @@ namespace SELDALIX.UI
 
         FloorPlanViewModel vm;
 
+        private readonly List<View> previewMarkers = new List<View>();
+
         /// <summary>
         /// Read-only floor plan for one area; a null area id throws before any view model is built.
         /// </summary>
@@ -138,16 +140,22 @@ namespace SELDALIX.UI
 
         }
         /// <summary>
-        /// Markers are added with each call and never removed, so each appearance adds another
-        /// marker for every asset and gateway.
+        /// Markers from the previous call are removed, then one marker is added for every asset
+        /// and gateway.
         /// </summary>
         private void SetPreviewAssets() {
             Log.Debug(TAG, ".SetPreviewAssets");
+            foreach (View marker in previewMarkers)
+            {
+                floorPlan.Children.Remove(marker);
+            }
+            previewMarkers.Clear();
             if (ENABLE_PREV_ASSETS) {
                 foreach (Asset asset in vm.AreaAssets)
                 {
                     Image existingTrap = new Image();
                     existingTrap.Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png");
+                    previewMarkers.Add(existingTrap);
                     floorPlan.Children.Add(existingTrap,
                      Constraint.RelativeToParent((parent) =>
                      {
@@ -170,6 +178,7 @@ namespace SELDALIX.UI
                 {
                     Image existingTrap = new Image();
                     existingTrap.Source = ImageSource.FromResource("SELDALIX.UI.Images.markOldGateway.png");
+                    previewMarkers.Add(existingTrap);
                     floorPlan.Children.Add(existingTrap,
                     Constraint.RelativeToParent((parent) =>
                     {

@@ -35,11 +35,12 @@ namespace SELDALIX.UI.Helpers
                     await App.navigation.PopToRootAsync();
                     // Pushed without animation so LoginPage exists before the loop clears the
                     // older pages.
-                    await App.navigation.PushAsync(new LoginPage(), false);
+                    Page loginPage = new LoginPage();
+                    await App.navigation.PushAsync(loginPage, false);
                     Page p = App.navigation.NavigationStack.FirstOrDefault();
-                    // Removes pages from the bottom until FirstOrDefault is null; the loop also
-                    // reaches the LoginPage just pushed.
-                    while (p != null)
+                    // Removes pages from the bottom until only the LoginPage just pushed
+                    // remains.
+                    while (p != null && p != loginPage)
                     {
                         App.navigation.RemovePage(p);
                         p = App.navigation.NavigationStack.FirstOrDefault();

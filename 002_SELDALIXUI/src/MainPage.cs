@@ -363,6 +363,8 @@ namespace SELDALIX.UI
                         {
                             Log.Debug(TAG, "ObjectDisposedException :: " + odex.Message);
                         }
+
+                        return;
                     }
                 }
             }

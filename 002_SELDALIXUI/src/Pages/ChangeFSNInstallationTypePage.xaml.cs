@@ -30,9 +30,11 @@ namespace SELDALIX.UI.Pages
 			string defaultLabel = vm.DeviceAssetTypes.Where(x => x.ID.Equals(SELDALIX.Core.Configuration.FSNDefaultInstallationTrap)).First().Label;
 			foreach (var label in vm.DeviceAssetTypes.Select(o => o.Label).ToList())
 			{
-				// Gateway is never offered here, so it gets no radio button and no group index.
+				// Gateway is never offered here, so it gets no radio button, but its index is
+				// still counted so each group index matches the position in DeviceAssetTypes.
 				if (label.Equals("Gateway"))
 				{
+					groupId++;
 					continue;
 				}
 				var button = new RadioButton

@@ -39,7 +39,7 @@ namespace SELDALIX.UI.Pages
                     ImageUnCheckedSource = "radiobutton_black",
                     TextColor = Color.Black,
                     TextSize = 20,
-                    Checked = string.IsNullOrEmpty(Configuration.LastInstalledDeviceVariant) ? i == 0 : Configuration.LastInstalledDeviceVariant == deviceAssetType.ID ? true : false
+                    Checked = string.IsNullOrEmpty(Configuration.LastInstalledDeviceVariant) || !vm.DeviceAssetTypes.Any(t => t.ID == Configuration.LastInstalledDeviceVariant) ? i == 0 : Configuration.LastInstalledDeviceVariant == deviceAssetType.ID ? true : false
                 };
                 buttonGroup.Add(v);
                 v.SetGroup(buttonGroup, i);
@@ -52,8 +52,8 @@ namespace SELDALIX.UI.Pages
 				// navigation finishes.
 				if (((ITapLock)this).AquireTapLock()) {
                     // GetListID holds the loop index passed to SetGroup, so it maps back to the
-                    // same position in vm.DeviceAssetTypes. First throws if no button is checked,
-                    // which happens when a remembered variant matches no current type.
+                    // same position in vm.DeviceAssetTypes. First relies on one button being checked;
+                    // the first type is checked when a remembered variant matches no current type.
                     var ct = buttonGroup.First(x=>x.Checked).GetListID.Value;
                     string labelID = vm.DeviceAssetTypes.ElementAt(ct).ID;
                     // Remembered before navigating, so the next time this page opens the same type

@@ -137,11 +137,20 @@ namespace SELDALIX.UI.Pages
 
         async void MyRefreshClicked()
         {
-            // IsBusy is not reset if GetCurrentIssues throws, so the refresh spinner would keep
-            // running.
+            // IsBusy is reset even if GetCurrentIssues throws, so the refresh spinner stops.
             vm.IsBusy = true;
-            await vm.GetCurrentIssues();
-            vm.IsBusy = false;
+            try
+            {
+                await vm.GetCurrentIssues();
+            }
+            catch
+            {
+                lblErrorMessage.Text = AppResources.ADDNEWAREAPAGE_ERROR;
+            }
+            finally
+            {
+                vm.IsBusy = false;
+            }
         }
     }
 }

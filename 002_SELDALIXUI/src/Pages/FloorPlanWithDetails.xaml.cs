@@ -530,9 +530,9 @@ namespace SELDALIX.UI.Pages
                     else
 
                     {
-                        // Monitor markers are looked up in _monitoredlocations by id, so the list
-                        // must hold every location that has a marker.
-                        var bug = _monitoredlocations.Where(x => x.Id == ((MonitorImage)ex).location.Id).FirstOrDefault();
+                        // Monitor markers are looked up by id in the list for the current mode, so
+                        // that list must hold every location that has a marker.
+                        var bug = (heatmapmode ? _monitoredlocationsHeatmap : _monitoredlocations).Where(x => x.Id == ((MonitorImage)ex).location.Id).FirstOrDefault();
                         // Markers flagged isWarning are shifted right by one marker width so they
                         // sit beside the monitor they belong to.
                         double newX = bug.FloorPlanPosition.X * picOriWidth * e.scale + e.moveX + centerX + ( ((MonitorImage)ex).isWarning ? monitorsize : 0);

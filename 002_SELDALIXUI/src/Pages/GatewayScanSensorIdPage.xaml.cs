@@ -84,6 +84,7 @@ namespace SELDALIX.UI.Pages
                     else if (isOnSiteSurvey)
                     {   
                         Gateway gtw = null;
+                        bool waitPagePushed = false;
                         try
                         {
                             BackendConnector backendConnector = new BackendConnector();
@@ -96,6 +97,7 @@ namespace SELDALIX.UI.Pages
 
                             var gtwSend = Repository.Instance.GetGatewayToSendByGatewayId(vm.GatewayId, Operation.Add);
                             await Navigation.PushModalAsync(new PleaseWaitPage());
+                            waitPagePushed = true;
                             var result = await backendConnector.SentGatewaysToBackend(new List<GatewayToSend> { gtwSend }, new SELDALIX.Core.Model.Comm.SyncProgressEventData()); 
                             // Only a non-201 status on the first result rolls back the local row
                             // and the queue entry. An empty result keeps both.
@@ -112,7 +114,10 @@ namespace SELDALIX.UI.Pages
                         {
                             // Runs even after a failure, so the floor plan opens with gtw null if
                             // the lookup was not reached.
-                            await Navigation.PopModalAsync(false);
+                            if (waitPagePushed)
+                            {
+                                await Navigation.PopModalAsync(false);
+                            }
                             await Navigation.PushAsync(new SurveyGatewayFloorPlanPage(deviceDetails.AreaId, gtw, survey));
                             // Leaves the floor plan and scan pages off the stack so Back skips
                             // them.

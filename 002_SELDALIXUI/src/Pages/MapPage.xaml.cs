@@ -93,9 +93,13 @@ namespace SELDALIX.UI.Pages
             }
             catch (GeolocationException)
             {
+                vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
+                vm.SearchingProgressMessage = "GPS is not available";
             }
             catch (UnauthorizedAccessException)
             {
+                vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
+                vm.SearchingProgressMessage = "GPS is not available";
             }
         }
         
@@ -174,7 +178,7 @@ namespace SELDALIX.UI.Pages
         private async void PositionError(object sender, PositionErrorEventArgs e)
         {
             // On the first error the page shows the searching state and listening is started
-            // again. The state then falls through to Error below in either case.
+            // again. The state then falls through to the error state below in either case.
             if (_firstTime)
             {
                 if (!_deleteFSN)
@@ -192,7 +196,7 @@ namespace SELDALIX.UI.Pages
                 _firstTime = false;
             }
 
-            vm.PageState = MapPageState.Error;
+            vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
             vm.SearchingProgressMessage = "GPS is not available";
             await StopListening();
         }
@@ -270,6 +274,10 @@ namespace SELDALIX.UI.Pages
                     _latitude = position.Latitude;
                     _longitude = position.Longitude;
                 }
+                else
+                {
+                    vm.PageState = MapPageState.ErrorFSN;
+                }
             }
             catch (System.IO.IOException exp)
             {
@@ -277,6 +285,10 @@ namespace SELDALIX.UI.Pages
                 {
                     Log.Debug(TAG, "SetPosition IOException :: " + exp.Message);
                     vm.PageState = MapPageState.Error;
+                }
+                else
+                {
+                    vm.PageState = MapPageState.ErrorFSN;
                 }
             }
         }
@@ -334,6 +346,8 @@ namespace SELDALIX.UI.Pages
             }
             catch (GeolocationException)
             {
+                vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
+                vm.SearchingProgressMessage = "GPS is not available";
             }
         }
 

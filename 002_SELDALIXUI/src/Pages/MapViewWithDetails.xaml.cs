@@ -101,15 +101,15 @@ namespace SELDALIX.UI.Pages
             {
                 if (!heatmapmode)
                 {
-                    // Requires areaassets and _gateways to be set. A gateway with no matching
-                    // asset is skipped, but one missing from _gateways makes gwio null and fails
-                    // on gwio.connected.
+                    // Gateways are drawn only when areaassets is set. A gateway with no matching
+                    // asset is skipped, and one missing from _gateways is shown as not
+                    // connected.
                     foreach (Gateway gtw in vm.AreaGateways)
                     {
-                        if (areaassets.Assets.Any(x => x.deviceId == gtw.GatewayId))
+                        if (areaassets != null && areaassets.Assets.Any(x => x.deviceId == gtw.GatewayId))
                         {
                             var gateway = areaassets.Assets.Where(x => x.deviceId == gtw.GatewayId).FirstOrDefault();
-                            var gwio = _gateways.Where(x => x.gatewayId == gtw.GatewayId).FirstOrDefault();
+                            var gwio = _gateways?.Where(x => x.gatewayId == gtw.GatewayId).FirstOrDefault();
 
                             // A zero latitude or longitude is treated as "no position", so points
                             // lying exactly on the equator or the prime meridian are not shown.
@@ -118,7 +118,7 @@ namespace SELDALIX.UI.Pages
                                 // GeoJSON coordinates are ordered longitude first, then latitude.
                                 // The marker is animated when the open issue points at this
                                 // gateway's id.
-                                Feature feature = new Feature() { type = "Feature", geometry = new Geometry() { type = "Point", coordinates = new List<Double>() { (double)gateway.GpsLocation.lng, (double)gateway.GpsLocation.lat } }, properties = new Properties() { id = gtw.GatewayId, isanimated = (issue != null && gtw.GatewayId == issue.MonitoredLocationId), active = true, name = "Gateway", movable = true, status = (gwio.connected == true ? "GATEWAYGREEN" : "GATEWAYRED") } };
+                                Feature feature = new Feature() { type = "Feature", geometry = new Geometry() { type = "Point", coordinates = new List<Double>() { (double)gateway.GpsLocation.lng, (double)gateway.GpsLocation.lat } }, properties = new Properties() { id = gtw.GatewayId, isanimated = (issue != null && gtw.GatewayId == issue.MonitoredLocationId), active = true, name = "Gateway", movable = true, status = (gwio != null && gwio.connected == true ? "GATEWAYGREEN" : "GATEWAYRED") } };
                                 data.features.Add(feature);
                                 bounds.Add(new Bounds() { lat = (double)gateway.GpsLocation.lat, lng = (double)gateway.GpsLocation.lng });
                             }

@@ -37,12 +37,13 @@ namespace SELDALIX.UI.Pages
         }
         /// <summary>
         /// Buttons are added to column "placement" of row 0 in grdActions, left to right in action
-        /// order. Existing children are not removed, so each new Message adds to any buttons
+        /// order. Existing children are removed first, so each new Message replaces the buttons
         /// already in the grid.
         /// </summary>
         private static void Refresh(BindableObject bindable, object oldValue, object newValue)
         {
             var ctr = bindable as MessageActionsView;
+            ctr.grdActions.Children.Clear();
             int placement = 0;
             if (ctr.Message != null)
             {

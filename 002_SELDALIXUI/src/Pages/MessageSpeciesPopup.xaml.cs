@@ -189,6 +189,13 @@ namespace SELDALIX.UI.Pages
             }
             catch (Exception ex)
             {
+                loader.IsVisible = false;
+                loader.IsRunning = false;
+                await Application.Current.MainPage.DisplayAlert("Error", ex.Message, "OK");
+                if (Close != null)
+                {
+                    Close(this, null);
+                }
             }
         }
 

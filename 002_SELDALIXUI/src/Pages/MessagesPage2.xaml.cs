@@ -31,12 +31,18 @@ namespace SELDALIX.UI.Pages
                 // The tap lock keeps a double tap from raising the event and popping twice.
                 if (this.AquireTapLock())
                 {
-                        // Raised whatever ValidateSensorId would return, so the ID may be empty or
-                        // badly formed.
+                    if (vm.ValidateSensorId() != BaseScanSensorIdViewModel.ScanGuidResult_EmptybarCode)
+                    {
+                        // Raised for any ID but an empty one; a gateway ID is no stored asset.
                         ScannerSucceeded?.Invoke(this, new ScanDeviceIdEventArgs { DeviceId = vm.SensorId });
 
                         await Navigation.PopAsync();
-                    
+                    }
+                    else
+                    {
+                        this.lblErrorMessage.IsVisible = true;
+                        vm.ErrorMessageText = Resx.AppResources.REMOVEASSETPAGE_EMPTY_BARCODE;
+                    }
                     this.ReleaseTapLock();
                 }
 

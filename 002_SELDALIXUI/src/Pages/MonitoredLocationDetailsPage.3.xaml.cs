@@ -30,6 +30,8 @@ namespace SELDALIX.UI.Pages
             {
                 markAs = actionsArgs.action.arguments.falsePositive;
                 await Navigation.PushModalAsync(pleasewaitpage);
+                try
+                {
                 if (markAs)
                 {
                     // The fetched species are copied into a new list so the extra "Other" entry,
@@ -47,7 +49,15 @@ namespace SELDALIX.UI.Pages
                 }
 
                 var result = await item.MarkAs(item.Device_ID, item.Time_Of_Arrival_Str, markAs, item.MonitoredLocationId);
-                await Navigation.PopModalAsync(false);
+                }
+                catch (Exception e)
+                {
+                    System.Diagnostics.Debug.WriteLine(TAG + ": " + e);
+                }
+                finally
+                {
+                    await Navigation.PopModalAsync(false);
+                }
             }
             if (actionsArgs.action != null && actionsArgs.action.label == AppResources.EDIT_QUANTITY) {
                 MessageSpeciesPopup msgPop;

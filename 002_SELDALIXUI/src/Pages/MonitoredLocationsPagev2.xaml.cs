@@ -634,7 +634,8 @@ namespace SELDALIX.UI.Pages
             // The subscription goes into the shared bag so OnDisappearing ends it.
             EventSubscriptions.Add(qmpssub);
 
-            QuickMenuInnerLayout.GestureRecognizers.Add(_panGesture);
+            if (!QuickMenuInnerLayout.GestureRecognizers.Contains(_panGesture))
+                QuickMenuInnerLayout.GestureRecognizers.Add(_panGesture);
         }
     }
 }

@@ -164,9 +164,9 @@ namespace SELDALIX.UI.Pages
         /// </summary>
         private async void CreateCenter()
         {
-            // When the floor plan is missing, FloorPlanPath is never null, so the else branch
-            // always loads the bundled resource image.
-            if (floorPlan != null && FloorPlanPath != null)
+            // When the floor plan is missing or not downloaded, the else branch loads the
+            // bundled resource image.
+            if (floorPlan != null && floorPlan.IsDownloaded)
             {
                 // A downloaded image that is not found in storage leaves the image source unset.
                 if (Native.Instance.StoreData.ImageExist(FloorPlanPath))

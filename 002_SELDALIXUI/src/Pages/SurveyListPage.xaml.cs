@@ -34,7 +34,7 @@ namespace SELDALIX.UI.Pages
             btnAddNew.Clicked += async (s, e) =>
             {
                 var gateways = Repository.Instance.GetGateways();
-                if (gateways != null &&
+                if (gateways == null ||
                     (
                     gateways.Where(x => x.OwningAreaId == areaid && Repository.Instance.GetGatewayToSendByGatewayId(x.GatewayId, SELDALIX.Core.Model.Enums.Operation.CreateNew) == null).Count() == 0
                     )

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using SELDALIX.Core.Model.Monitor;
@@ -186,8 +187,12 @@ namespace SELDALIX.UI.Pages
 
                     // Newest first, so element 0 is the latest arrival.
                     this.messages = messages.OrderByDescending(x => x.Time_Of_Arrival).ToList();
-                    // An empty result makes FirstOrDefault null. The exception is caught, but
-                    // messages stays an empty list, so the loop ends without showing any values.
+                    // An empty result means nothing has arrived yet, so polling continues.
+                    if (this.messages.Count == 0)
+                    {
+                        this.messages = null;
+                        continue;
+                    }
                     if (Repository.Instance.GetMessages(messages.FirstOrDefault().Device_ID,
                         messages.FirstOrDefault().Time_Of_Arrival) == null)
                     {
@@ -197,7 +202,7 @@ namespace SELDALIX.UI.Pages
                             SurveyId = survey.Id,
                             Device_ID = message.Device_ID,
                             Time_Of_Arrival = message.Time_Of_Arrival,
-                            SNR = decimal.Parse(message.SNR),
+                            SNR = decimal.Parse(message.SNR, CultureInfo.InvariantCulture),
                             RSSI = message.RSSI.Value,
                             X = asset.X,
                             Y = asset.Y

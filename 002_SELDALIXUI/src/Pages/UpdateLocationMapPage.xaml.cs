@@ -29,11 +29,16 @@ namespace SELDALIX.UI.Pages
         static readonly string TAG = "UpdateLocationMapPage";
 
         /// <summary>
-        /// Position chosen for the device: set from the GPS fix in OnAppearing, then replaced by
+        /// Position chosen for the device: set from the GPS fix when OnAppearing first sets up the map, then replaced by
         /// the centre button or a tap on the map. A zero latitude or longitude is treated as "no
         /// fix" by every save button.
         /// </summary>
         private Position pos;
+
+        /// <summary>
+        /// True once OnAppearing has set up the map, pin and tap handlers.
+        /// </summary>
+        private bool mapReady;
 
         /// <summary>
         /// Page for one asset. The asset's SensorId must not be null, and area is read only by
@@ -254,6 +259,9 @@ namespace SELDALIX.UI.Pages
             // tap handlers are never set up.
             await App.GetCurrentLocation ();
 
+            if (mapReady)
+                return;
+
             if (SELDALIX.Core.App.location != null)
             {
                 pos = new Position (SELDALIX.Core.App.location.Latitude, SELDALIX.Core.App.location.Longitude);
@@ -348,6 +356,7 @@ namespace SELDALIX.UI.Pages
                         });
                 };
                 imgCenter.GestureRecognizers.Add (imageTapGestureRecognizer);
+                mapReady = true;
 
                 // A tap on the map moves the pin and the position to be saved, but leaves the
                 // visible region unchanged.

@@ -47,11 +47,16 @@ namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
           // The native overlay is tied to one BarcodeSelection, so it is rebuilt and the old one
           // is removed from the view first; otherwise the view would hold both.
           view?.RemoveOverlay(overlay);
+          var showGuides = overlay.Current.ShouldShowScanAreaGuides;
+          var showHints = overlay.Current.ShouldShowHints;
           // Passing the same style as current and previous makes brushes still equal to that
           // style's defaults refresh, and keeps custom ones.
           overlay.implementation = Factory.Create(selection, view, overlay.Style, overlay.Style, overlay);
-          // Reapplies the bindable brushes and flags to the fresh native overlay.
+          // Reapplies the bindable brushes to the fresh native overlay; the flags are copied from
+          // the old one.
           overlay.InitializeOverlay(view);
+          overlay.Current.ShouldShowScanAreaGuides = showGuides;
+          overlay.Current.ShouldShowHints = showHints;
         }
       }
     }
@@ -217,11 +222,15 @@ namespace Evsanix.DataCapture.Barcode.Selection.UI.Unified
           {
             var view = overlay.Parent as DataCaptureView;
             view?.RemoveOverlay(overlay);
+            var showGuides = overlay.Current.ShouldShowScanAreaGuides;
+            var showHints = overlay.Current.ShouldShowHints;
             // The old style is passed so that brushes still on its defaults switch to the new
             // style's defaults, while custom brushes survive.
             overlay.implementation =
               Factory.Create(overlay.BarcodeSelection, view, style, (BarcodeSelectionBasicOverlayStyle) oldValue, overlay);
             overlay.InitializeOverlay(view);
+            overlay.Current.ShouldShowScanAreaGuides = showGuides;
+            overlay.Current.ShouldShowHints = showHints;
           }
         }
       }

@@ -113,7 +113,7 @@ namespace SELDALIX.Core
             return error;
         }
 
-#if STALE_COPIES // older copies of MarkAsFalsePositive, RedeployFSN and RetrieveFSN; BackendConnector.4/.5/.6.cs hold the ones in use
+#if STALE_COPIES // older copies of MarkAsFalsePositive, RedeployFSN and RetrieveFSN; BackendConnector.CustomerAreaAndFalsePositive/.RedeployFSN/.RetrieveFSNAndUpdateLocation.cs hold the ones in use
         public async Task<String> MarkAsFalsePositive(string deviceId, string timeOfArrival, bool markAs, string monitoredLocationId)
         {
             string fspath = $"{CustomerMgmtDataHost}/customers/{Configuration.CustomerEmail}/areas/falsepositivedata/v2/users/{Configuration.LoginEmail}/devices/{deviceId}/tourdate/{timeOfArrival}/isFalsePositive/{markAs}?monitoredLocationId={monitoredLocationId}";
@@ -584,7 +584,7 @@ namespace SELDALIX.Core
             return jsonObject;
         }
 
-#if STALE_COPIES // older copies of CreateArea; BackendConnector.3.cs holds the one in use
+#if STALE_COPIES // older copies of CreateArea; BackendConnector.CreateArea.cs holds the one in use
         private async Task<string> CreateArea(AreaToSend areaToSend, string floorPlanFileName)
         {
             var jsonContent = "{\"Name\": \"" + EscapeJsonText(areaToSend.Name) + "\",\"Width\": \"" + areaToSend.Width +

@@ -7,7 +7,7 @@ namespace SELDALIX.UI.Pages
 {
     public partial class MonitoredLocationsPagev2 : ContentPage, ITapLock
     {
-#if STALE_COPIES // another row for LoadDataTemplate; .5 holds the one CreateRemoveTemplate uses
+#if STALE_COPIES // another row for LoadDataTemplate; MonitoredLocationsPagev2.RemoveTemplate.xaml.cs holds the one CreateRemoveTemplate uses
         /// <summary>
         /// DataTemplate loader and anything else that is needed to 
         /// make the list view work.

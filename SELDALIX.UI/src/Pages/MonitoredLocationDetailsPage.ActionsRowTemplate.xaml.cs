@@ -10,9 +10,9 @@ namespace SELDALIX.UI.Pages
     {
         private object LoadNormalTemplate() => CreateMonitoredLocationTemplate().CreateContent();
 
-        private object LoadActionsTemplate() => new hy { root = this }.LoadDataTemplate();
+        private object LoadActionsTemplate() => new ActionsRowTemplate { root = this }.LoadDataTemplate();
 
-        private sealed partial class hy
+        private sealed partial class ActionsRowTemplate
         {
             internal MonitoredLocationDetailsPage root;
             private object[] parentValues;

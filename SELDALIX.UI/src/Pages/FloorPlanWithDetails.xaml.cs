@@ -517,9 +517,9 @@ namespace SELDALIX.UI.Pages
                     // follows the current gateway data.
                     if (((MonitorImage)ex).gateway != null)
                     {
-                        var buf = vm.AreaGateways.Where(x => x.GatewayId == ((MonitorImage)ex).gateway.GatewayId).FirstOrDefault();
-                        double newX = buf.X * picOriWidth * e.scale + e.moveX + centerX;
-                        double newY = buf.Y * picOriHeight * e.scale + e.moveY + centerY;
+                        var gateway = vm.AreaGateways.Where(x => x.GatewayId == ((MonitorImage)ex).gateway.GatewayId).FirstOrDefault();
+                        double newX = gateway.X * picOriWidth * e.scale + e.moveX + centerX;
+                        double newY = gateway.Y * picOriHeight * e.scale + e.moveY + centerY;
                         Rectangle rect = ex.Bounds;
                         rect.X = (newX - (monitorsize / 2));
                         rect.Y = (newY - (monitorsize / 2));
@@ -532,11 +532,11 @@ namespace SELDALIX.UI.Pages
                     {
                         // Monitor markers are looked up by id in the list for the current mode, so
                         // that list must hold every location that has a marker.
-                        var bug = (heatmapmode ? _monitoredlocationsHeatmap : _monitoredlocations).Where(x => x.Id == ((MonitorImage)ex).location.Id).FirstOrDefault();
+                        var location = (heatmapmode ? _monitoredlocationsHeatmap : _monitoredlocations).Where(x => x.Id == ((MonitorImage)ex).location.Id).FirstOrDefault();
                         // Markers flagged isWarning are shifted right by one marker width so they
                         // sit beside the monitor they belong to.
-                        double newX = bug.FloorPlanPosition.X * picOriWidth * e.scale + e.moveX + centerX + ( ((MonitorImage)ex).isWarning ? monitorsize : 0);
-                        double newY = bug.FloorPlanPosition.Y * picOriHeight * e.scale + e.moveY + centerY;
+                        double newX = location.FloorPlanPosition.X * picOriWidth * e.scale + e.moveX + centerX + ( ((MonitorImage)ex).isWarning ? monitorsize : 0);
+                        double newY = location.FloorPlanPosition.Y * picOriHeight * e.scale + e.moveY + centerY;
                         Rectangle rect = ex.Bounds;
                         rect.X = (newX - (monitorsize / 2));
                         rect.Y = (newY - (monitorsize / 2));

@@ -64,8 +64,8 @@ namespace SELDALIX.Core.Persistence
             {
                 // For a table that does not exist, GetTableInfo returns an empty list rather than
                 // throwing, hence the Count check.
-                var foo = _connection.GetTableInfo("Area");
-                if (foo.Count == 0)
+                var areaColumns = _connection.GetTableInfo("Area");
+                if (areaColumns.Count == 0)
                 {
                     Log.Debug(TAG, "InitializeDatabase No columns in table, need to reinit DB.");
                     force = true;

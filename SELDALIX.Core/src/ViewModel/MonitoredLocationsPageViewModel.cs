@@ -443,9 +443,9 @@ namespace SELDALIX.Core.ViewModel
         /// </summary>
         public void ReorderAfterRemove(MonitoredLocation ml)
         {
-            var tmp = MonitoredLocations.Where(x => x.Id == ml.Id).FirstOrDefault();
-            tmp.Active = false;
-            tmp.DeviceId = "";
+            var removedLocation = MonitoredLocations.Where(x => x.Id == ml.Id).FirstOrDefault();
+            removedLocation.Active = false;
+            removedLocation.DeviceId = "";
 
             var unSortedList = new List<MonitoredLocation>(MonitoredLocations);
             var unSortedSortedList = new List<MonitoredLocation>();

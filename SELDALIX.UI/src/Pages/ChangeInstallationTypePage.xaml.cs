@@ -39,7 +39,7 @@ namespace SELDALIX.UI.Pages
                     ImageUnCheckedSource = "radiobutton_black",
                     TextColor = Color.Black,
                     TextSize = 20,
-                    Checked = string.IsNullOrEmpty(Configuration.LastInstalledDeviceVariant) || !vm.DeviceAssetTypes.Any(t => t.ID == Configuration.LastInstalledDeviceVariant) ? i == 0 : Configuration.LastInstalledDeviceVariant == deviceAssetType.ID ? true : false
+                    Checked = string.IsNullOrEmpty(Configuration.LastInstalledDeviceVariant) || !vm.DeviceAssetTypes.Any(t => t.ID == Configuration.LastInstalledDeviceVariant) ? i == 0 : Configuration.LastInstalledDeviceVariant == deviceAssetType.ID
                 };
                 buttonGroup.Add(v);
                 v.SetGroup(buttonGroup, i);
@@ -79,7 +79,7 @@ namespace SELDALIX.UI.Pages
 
                     // Gateway takes precedence over both on-site survey and the installation mode
                     // choice.
-                    if (labelID.ToString() == "Gateway")
+                    if (labelID == "Gateway")
                     {
 						// go to gateway page
 						await navigation.PushAsync(new GatewayFloorPlanPage(deviceDetails, false, null));

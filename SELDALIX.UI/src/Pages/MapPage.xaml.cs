@@ -70,18 +70,7 @@ namespace SELDALIX.UI.Pages
                 // state.
                 if (CrossGeolocator.Current.IsGeolocationEnabled == false)
                 {
-                    if (!_deleteFSN)
-                    {
-                        vm.PageState = MapPageState.Error;
-                    }
-                    else
-                    {
-                        vm.PageState = MapPageState.ErrorFSN;
-                    }
-
-                    // The message is shown in both error states, for installation and for
-                    // deletion.
-                    vm.SearchingProgressMessage = "GPS is not available";
+                    ShowGpsError();
                 }
                 else
                 {
@@ -93,16 +82,24 @@ namespace SELDALIX.UI.Pages
             }
             catch (GeolocationException)
             {
-                vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
-                vm.SearchingProgressMessage = "GPS is not available";
+                ShowGpsError();
             }
             catch (UnauthorizedAccessException)
             {
-                vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
-                vm.SearchingProgressMessage = "GPS is not available";
+                ShowGpsError();
             }
         }
         
+        /// <summary>
+        /// Shows the error state of the flow in use, installation or deletion, with the same
+        /// message in both.
+        /// </summary>
+        private void ShowGpsError()
+        {
+            vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
+            vm.SearchingProgressMessage = "GPS is not available";
+        }
+
         /// <summary>
         /// Check if the user has the gps available
         /// </summary>
@@ -196,8 +193,7 @@ namespace SELDALIX.UI.Pages
                 _firstTime = false;
             }
 
-            vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
-            vm.SearchingProgressMessage = "GPS is not available";
+            ShowGpsError();
             await StopListening();
         }
 
@@ -346,8 +342,7 @@ namespace SELDALIX.UI.Pages
             }
             catch (GeolocationException)
             {
-                vm.PageState = _deleteFSN ? MapPageState.ErrorFSN : MapPageState.Error;
-                vm.SearchingProgressMessage = "GPS is not available";
+                ShowGpsError();
             }
         }
 

@@ -242,7 +242,7 @@ namespace SELDALIX.UI
 			}
 
 			if (_isOnSiteSurvey) {
-				if (_survey != null) {
+				if (_survey != null && !vm.IsMapArea) {
 					LoadPeviousMessages(_survey);
 				}
 			}
@@ -281,22 +281,20 @@ namespace SELDALIX.UI
 
         /// <summary>
         /// Each earlier survey message gets a small old-style marker placed at its normalised X/Y
-        /// on the unzoomed image. The mouseTrap field is overwritten for each one.
+        /// on the image at the given zoom and pan, as the other overlays are.
         /// </summary>
-        private void LoadPeviousMessages(Survey survey)
+        private void LoadPeviousMessages(Survey survey, float scale = 1, float moveX = 0, float moveY = 0)
         {
 			vm.LoadSurveyData(survey);
 
 			foreach (MessageSurvey ms in vm.Messages) {
-                mouseTrap = new Image() {
+                var marker = new Image() {
                     Source = ImageSource.FromResource("SELDALIX.UI.Images.markOld.png")
                 };
-                // The constraint lambdas read the mouseTrap field when layout runs, not the image
-                // captured here, so after the loop they use the last marker's size.
                 floorPlan.Children.Add(
-                    mouseTrap,
-                    Constraint.RelativeToParent((parent) => { return (ms.X * imgFloorPlan.Width) - (mouseTrap.Width / 2); }),
-                    Constraint.RelativeToParent((parent) => { return (ms.Y * imgFloorPlan.Height) - (mouseTrap.Height / 2); }),
+                    marker,
+                    Constraint.RelativeToParent((parent) => { return (ms.X * imgFloorPlan.Width * scale + moveX) - (marker.Width / 2); }),
+                    Constraint.RelativeToParent((parent) => { return (ms.Y * imgFloorPlan.Height * scale + moveY) - (marker.Height / 2); }),
                     Constraint.Constant(10),
                     Constraint.Constant(10)                    
 					);
@@ -556,7 +554,7 @@ namespace SELDALIX.UI
             // Survey markers were cleared with the other overlays above, so they are added again.
             if (this._isOnSiteSurvey && this._survey != null)
             {
-                this.LoadPeviousMessages(this._survey);
+                this.LoadPeviousMessages(this._survey, e.scale, e.moveX, e.moveY);
             }
 		}
 
@@ -781,7 +779,7 @@ namespace SELDALIX.UI
                 // The area's own asset record, with its GPS location, takes priority over the
                 // gateway's latitude and longitude. A zero latitude or longitude is treated as
                 // having no position.
-                if (area.Assets.Any(x => x.deviceId == gateway.GatewayId))
+                if (area != null && area.Assets.Any(x => x.deviceId == gateway.GatewayId))
                 {
                     var asset = area.Assets.Where(x => x.deviceId == gateway.GatewayId).FirstOrDefault();
                     if (asset.GpsLocation != null && asset.GpsLocation.lat != 0 && asset.GpsLocation.lat != null && asset.GpsLocation.lng != 0 && asset.GpsLocation.lng != null)

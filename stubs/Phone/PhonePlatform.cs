@@ -39,9 +39,10 @@ namespace Phone
         /// <summary>Makes the calling thread the phone's main thread and starts the platform.</summary>
         public static void Init()
         {
-            while (queue.TryTake(out _)) { }
-            Dialogs.Clear(); Notices.Clear(); Quit = false; shown.Clear();
             ClaimMainThread();
+            // Work left queued runs rather than being dropped: Xamarin queues no new layout pass while one it queued is pending.
+            while (queue.TryTake(out var left)) Safe(left);
+            Dialogs.Clear(); Notices.Clear(); Quit = false; shown.Clear();
             Device.PlatformServices = new Services();
             Device.Info = new Screen();
             Device.SetIdiom(TargetIdiom.Phone);

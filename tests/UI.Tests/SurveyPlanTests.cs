@@ -35,7 +35,7 @@ namespace SELDALIX.Tests
         {
             SkipPageTests.NextPage("r1");
             var plan = (TouchImage)Find(OpenSurvey("k", true), e => e is TouchImage);
-            ((ZoomGestureContainer)Find(plan.Parent.Parent, e => e is ZoomGestureContainer)).ZoomIn();
+            ((ZoomGestureContainer)plan.Parent.Parent).ZoomIn();
             plan.RaiseTouch(100, 60);
             PhonePlatform.Settle();
 
